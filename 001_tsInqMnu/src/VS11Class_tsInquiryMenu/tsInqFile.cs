@@ -20,7 +20,7 @@ namespace Sage.Business.Reporting
 
         protected override String GetFolderString()
         {
-            return "Accounting\\Inquiry";
+            return Path.Combine("Accounting", "Inquiry");
         }
 
         protected override String GetFileExtension()

@@ -59,7 +59,7 @@ namespace Sage.Business.Reporting
 			if (GetApplicationDataPath(ref strAppData))
 			{
 				StringBuilder sb=new StringBuilder();
-				sb.AppendFormat("{0}\\{1}",strAppData,GetFolderString());
+				sb.AppendFormat("{0}{1}{2}",strAppData,Path.DirectorySeparatorChar,GetFolderString());
 				strPath=sb.ToString();
 				return true;
 			}
@@ -76,8 +76,8 @@ namespace Sage.Business.Reporting
 			if (GetFolderPath(ref strFolderName))
 			{
 				StringBuilder sb=new StringBuilder();
-				sb.AppendFormat("{0}\\{1}user{2}",strFolderName, 
-					strApplAbbr,GetFileExtension());
+				sb.AppendFormat("{0}{3}{1}user{2}",strFolderName, 
+					strApplAbbr,GetFileExtension(),Path.DirectorySeparatorChar);
 				strFileName=sb.ToString();
 			}
 			return strFileName;
@@ -92,8 +92,8 @@ namespace Sage.Business.Reporting
 			if (GetFolderPath(ref strFolderName))
 			{
 				StringBuilder sb=new StringBuilder();
-				sb.AppendFormat("{0}\\{1}{2}",strFolderName, 
-					strApplAbbr,GetFileExtension());
+				sb.AppendFormat("{0}{3}{1}{2}",strFolderName, 
+					strApplAbbr,GetFileExtension(),Path.DirectorySeparatorChar);
 				strFileName=sb.ToString();
 			}
 			return strFileName;

@@ -20,7 +20,7 @@ namespace Sage.Business.Reporting
 
 		protected override string GetFolderString()
 		{
-			return "Accounting\\Report";
+			return Path.Combine("Accounting", "Report");
 		}
 
 		protected override string GetFileExtension()
