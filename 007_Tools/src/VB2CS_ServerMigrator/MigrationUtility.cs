@@ -325,7 +325,7 @@ namespace Sage.Business.STO.ServerMigrator
 		private static string getServerMigrationStatus()
 		{
 			string appPath = string.Empty;
-			string statusFileName = @"\Sage.STO.ServerMigrator.Status.sys";
+			string statusFileName = System.IO.Path.DirectorySeparatorChar + "Sage.STO.ServerMigrator.Status.sys";
 			RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Timberline\General");
 			if (key != null)
 			{
@@ -361,7 +361,7 @@ namespace Sage.Business.STO.ServerMigrator
 		
 		private static void setServerMigrationStatus(string status)
 		{
-			string statusFileName = @"\Sage.STO.ServerMigrator.Status.sys";
+			string statusFileName = System.IO.Path.DirectorySeparatorChar + "Sage.STO.ServerMigrator.Status.sys";
 			RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Timberline\General");
 			if (key != null)
 			{
@@ -396,7 +396,7 @@ namespace Sage.Business.STO.ServerMigrator
 		
 		private static string DefaultMigrationPath { 
 			get {
-				return System.IO.Path.Combine(Utility.DestinationServerLocation, "Accounting\\Migration");
+				return System.IO.Path.Combine(Utility.DestinationServerLocation, "Accounting", "Migration");
 			}
 		}
 		

@@ -628,7 +628,7 @@ namespace Sage.Business.STO.ServerMigrator
 	  }
 	  catch (Exception exp)
 	  {
-		  throw new Sage.Business.STO.Exceptions.InvalidFolderException(exp.Message, exp);
+		  throw new InvalidFolderException(exp.Message, exp);
 	  }
     }
 

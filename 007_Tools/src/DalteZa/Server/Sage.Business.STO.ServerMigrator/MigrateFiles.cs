@@ -217,8 +217,8 @@ namespace Sage.Business.STO.ServerMigrator
             _failureCount = 0;
 
             string fileExtension = ".DCT";
-            string sourceDirectoryName = @"Accounting\Dict";
-            const string destDirectoryName = @"Accounting\WinInst";
+            string sourceDirectoryName = Path.Combine("Accounting", "Dict");
+            string destDirectoryName = Path.Combine("Accounting", "WinInst");
             string filesDirectoryToSearch = Path.Combine(_sourceDirectory, sourceDirectoryName);
             string destinationDirectory = Path.Combine(Utility.DestinationServerLocation, destDirectoryName);
             CopyFileByExtension(filesDirectoryToSearch, fileExtension, destinationDirectory);
@@ -277,7 +277,7 @@ namespace Sage.Business.STO.ServerMigrator
                 UpdateProgress(_currentMigrateStep, 1, 1, span);
 
                 // Copy the Formula Directory.
-                const string accountingInqDir = @"Accounting\Formula";
+                string accountingInqDir = Path.Combine("Accounting", "Formula");
                 string oldFormulaPath = Path.Combine(_sourceDirectory, accountingInqDir);
                 string newFormulaPath = Path.Combine(Utility.DestinationServerLocation, accountingInqDir);
                 Directory.CreateDirectory(newFormulaPath);
@@ -314,7 +314,7 @@ namespace Sage.Business.STO.ServerMigrator
             _failureCount = 0;
 
             string fileExtension = "USER.INQ";
-            const string inquiryDirName = @"Accounting\Inquiry";
+            string inquiryDirName = Path.Combine("Accounting", "Inquiry");
             string oldInquiryPath = Path.Combine(_sourceDirectory, inquiryDirName);
             string newInquiryPath = Path.Combine(Utility.DestinationServerLocation, inquiryDirName);
             CopyFileByExtension(oldInquiryPath, fileExtension, newInquiryPath);
@@ -332,7 +332,7 @@ namespace Sage.Business.STO.ServerMigrator
             _successCount = 0;
             _failureCount = 0;
 
-            const string accountingReportDir = @"Accounting\Report";
+            string accountingReportDir = Path.Combine("Accounting", "Report");
             string oldReportPath = Path.Combine(_sourceDirectory, accountingReportDir);
             string newReportPath = Path.Combine(Utility.DestinationServerLocation, accountingReportDir);
 
@@ -365,8 +365,8 @@ namespace Sage.Business.STO.ServerMigrator
             _failureCount = 0;
 
             string fileExtension = "USER.MNU";
-            const string sourceReportMenuFilesDirectoryToSearch = @"Accounting\Report";
-            string destReportMenuFilesDirectoryToSearch = @"Accounting\Report\Custom";
+            string sourceReportMenuFilesDirectoryToSearch = Path.Combine("Accounting", "Report");
+            string destReportMenuFilesDirectoryToSearch = Path.Combine("Accounting", "Report", "Custom");
             string oldReportMenuFilesDirectoryToSearch = Path.Combine(_sourceDirectory, sourceReportMenuFilesDirectoryToSearch);
             string newReportMenuFilesDirectorytoSearch = Path.Combine(Utility.DestinationServerLocation, sourceReportMenuFilesDirectoryToSearch);
             string customReportDirectory = Path.Combine(Utility.DestinationServerLocation, destReportMenuFilesDirectoryToSearch);
@@ -388,7 +388,7 @@ namespace Sage.Business.STO.ServerMigrator
             _overallFixUpReportMenuFailureCount = 0;
 
             string fileExtension = "USER.MNU";
-            string[] fileEntries = Directory.GetFiles(_reportDir, "*" + fileExtension);
+            string[] fileEntries = Directory.GetFiles(_reportDir).Where(f => f.EndsWith(fileExtension, StringComparison.OrdinalIgnoreCase)).ToArray();
 
             foreach (string fileName in fileEntries)
             {
@@ -736,7 +736,7 @@ namespace Sage.Business.STO.ServerMigrator
         {
             // Note: this is used for Custom reports only.  Standard reports will not have a path (and therefore not "go" through this rotuine).
 
-            string newReportPath = Path.Combine(Utility.DestinationServerLocation, @"Accounting\Report\Custom");
+            string newReportPath = Path.Combine(Utility.DestinationServerLocation, "Accounting", "Report", "Custom");
             string newPath = Path.Combine(newReportPath, Path.GetFileName(path));
             CopyFile(path, newPath);
         }
@@ -756,7 +756,7 @@ namespace Sage.Business.STO.ServerMigrator
             }
 
             string customReportPath = string.Empty;
-            string reportFilePath = reportDesignPath.Substring(3);
+            string reportFilePath = reportDesignPath.Substring(Path.GetPathRoot(reportDesignPath).Length);
 
             ShareInfoCollection shareInfoCollection = new ShareInfoCollection(SourceServerName);
             foreach (ShareInfo shareInfo in shareInfoCollection)
@@ -784,7 +784,7 @@ namespace Sage.Business.STO.ServerMigrator
             try
             {
                 string appAbbr = mnuFileName.Substring(0, 2);
-                string newReportPath = Path.Combine(Utility.DestinationServerLocation, @"Accounting\Report\Custom");
+                string newReportPath = Path.Combine(Utility.DestinationServerLocation, "Accounting", "Report", "Custom");
                 filePath = Path.Combine(newReportPath, Path.GetFileName(reportFileName));
                 FixUpCustomReportPath(appAbbr, designTitle, filePath);
                 _fixUpReportMenus.AddLine(_shortBulletString + filePath);
@@ -825,7 +825,7 @@ namespace Sage.Business.STO.ServerMigrator
             bool couldBeMssqlBatch = false;
             bool includeTax = false;
             _globalFilesCount = 3;  //Always have  the ASP data, QXM, QYM
-            const string freeFormDir = @"Accounting\Misc";
+            string freeFormDir = Path.Combine("Accounting", "Misc");
             //check for the existence of the PR tax file
             string oldTaxPath = Path.Combine(_sourceDirectory, freeFormDir);
             string newTaxPath = Path.Combine(Utility.DestinationServerLocation, freeFormDir);
@@ -837,7 +837,7 @@ namespace Sage.Business.STO.ServerMigrator
                 _globalFilesCount++;
             }
             //Copy the Gl Directory
-            const string globalDir = @"Accounting\Global";
+            string globalDir = Path.Combine("Accounting", "Global");
             string oldGlobalPath = Path.Combine(_sourceDirectory, globalDir);
             string newGlobalPath = Path.Combine(Utility.DestinationServerLocation, globalDir);
             Directory.CreateDirectory(newGlobalPath);
@@ -926,7 +926,7 @@ namespace Sage.Business.STO.ServerMigrator
 
                 // Copy relevant files and folders in the Accounting\Global\PVData directory
                 const string pvDataFolderName = @"PVData";
-                string newFileFolderUnderPVData = pvDataFolderName + "\\" + fileFolderUnderPVData;
+                string newFileFolderUnderPVData = Path.Combine(pvDataFolderName, fileFolderUnderPVData);
                 string filesDirectoryToSearch = Path.Combine(sourceDirectory, newFileFolderUnderPVData);
                 string destinationDirectory = Path.Combine(destDirectory, newFileFolderUnderPVData);
                 PathUtils.CopyDirectory(filesDirectoryToSearch, destinationDirectory, true);
@@ -952,8 +952,8 @@ namespace Sage.Business.STO.ServerMigrator
 
         private void CopyCPLXSR(TimeSpan span)
         {
-            string sourceDirectory = Path.Combine(_sourceDirectory, @"Shared\Config");
-            string destDirectory = Path.Combine(Utility.DestinationServerLocation, @"Accounting\WinInst");
+            string sourceDirectory = Path.Combine(_sourceDirectory, "Shared", "Config");
+            string destDirectory = Path.Combine(Utility.DestinationServerLocation, "Accounting", "WinInst");
 
             //We are wrapping this in a try... catch because there is an extra CPL.XSR that exists in the \GoldView\Config directory that we do not copy.
             //      It causes the Server Migration to go to a Green Row regardless, so this is the best solution for this.  
@@ -2017,11 +2017,11 @@ namespace Sage.Business.STO.ServerMigrator
                         minutes++;
                     }
 
-                    AddBulletedSummaryLine(String.Format(StringsCustomerFacing.ProcessingTime, minutes, (minutes > 1) ? StringsCustomerFacing.Minutes : StringsCustomerFacing.Minute));
+                    AddBulletedSummaryLine(String.Format(StringsCustomerFacing.ProcessingTime_InHours, minutes, (minutes > 1) ? StringsCustomerFacing.Minutes : StringsCustomerFacing.Minute));
                 }
                 else
                 {
-                    AddBulletedSummaryLine(String.Format(StringsCustomerFacing.ProcessingTime, processingTime.Seconds, StringsCustomerFacing.Seconds));
+                    AddBulletedSummaryLine(String.Format(StringsCustomerFacing.ProcessingTime_InHours, processingTime.Seconds, StringsCustomerFacing.Seconds));
                 }
             }
 
@@ -2216,7 +2216,7 @@ namespace Sage.Business.STO.ServerMigrator
         {
             bool success = true;
 
-            string[] fileEntries = Directory.GetFiles(directoryToSearch, "*" + fileExtension);
+            string[] fileEntries = Directory.GetFiles(directoryToSearch).Where(f => f.EndsWith(fileExtension, StringComparison.OrdinalIgnoreCase)).ToArray();
             if (fileEntries == null || fileEntries.Length == 0)
             {
                 return success;
@@ -2362,7 +2362,7 @@ namespace Sage.Business.STO.ServerMigrator
 
         private bool IsBillingSampleFolderInSource(string sourceDirectory)
         {
-            string AccountingBillingSampleDirectory = System.IO.Path.Combine(_sourceDirectory, @"Accounting\Report\Sample");
+            string AccountingBillingSampleDirectory = System.IO.Path.Combine(_sourceDirectory, "Accounting", "Report", "Sample");
             if (Equals(sourceDirectory, AccountingBillingSampleDirectory)) return true;
             return false;
         }

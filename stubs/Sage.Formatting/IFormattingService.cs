@@ -1,0 +1,7 @@
+// Stand-in for the maker's formatting service contract, which journal sections are given.
+namespace Sage.Formatting
+{
+    public interface IFormattingService
+    {
+    }
+}
