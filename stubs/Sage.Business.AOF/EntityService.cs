@@ -86,11 +86,14 @@ namespace Sage.Business.AOF
                         stored.Rows.Remove(target);
                     continue;
                 }
-                if (target == null)
-                    target = stored.Rows.Add();
+                bool added = target == null;
+                if (added)
+                    target = stored.NewRow();
                 foreach (DataColumn column in changes.Columns)
                     if (stored.Columns.Contains(column.ColumnName) && stored.Columns[column.ColumnName].Expression == "")
                         target[column.ColumnName] = row[column];
+                if (added)
+                    stored.Rows.Add(target);
             }
             stored.AcceptChanges();
             Directory.CreateDirectory(Path.GetDirectoryName(TableFile(table)));
