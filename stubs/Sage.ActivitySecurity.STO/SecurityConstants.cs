@@ -1,0 +1,8 @@
+// Stand-in for the maker's activity security constants: the names of the built-in roles.
+namespace Sage.ActivitySecurity.STO
+{
+    public static class SecurityConstants
+    {
+        public const string ApplicationAdministratorRole = "Application Administrator";
+    }
+}
