@@ -13,6 +13,7 @@ namespace Start
         {
             var commands = new SortedDictionary<string, Action<string[]>>();
             AddReportCommands(commands);
+            AddSecurityCommands(commands);
             AddFieldReportCommands(commands);
             AddMigrationCommands(commands);
             AddParameterCommands(commands);
@@ -35,6 +36,7 @@ namespace Start
         }
 
         static partial void AddReportCommands(IDictionary<string, Action<string[]>> commands);
+        static partial void AddSecurityCommands(IDictionary<string, Action<string[]>> commands);
         static partial void AddFieldReportCommands(IDictionary<string, Action<string[]>> commands);
         static partial void AddMigrationCommands(IDictionary<string, Action<string[]>> commands);
         static partial void AddParameterCommands(IDictionary<string, Action<string[]>> commands);
