@@ -1,7 +1,7 @@
 // Stand-in for the maker's activity security constants: the names of the built-in roles.
 namespace Sage.ActivitySecurity.STO
 {
-    public static class SecurityConstants
+    public static partial class SecurityConstants
     {
         public const string ApplicationAdministratorRole = "Application Administrator";
     }

@@ -5,7 +5,7 @@ using Sage.Business.AOF;
 
 namespace Sage.Business.Security
 {
-    public class ActivityClass
+    public partial class ActivityClass
     {
         public const string ActivityIdentifier = "ActivityID";
         public const string ActivityColumnName = "ActivityName";

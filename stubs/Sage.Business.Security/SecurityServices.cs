@@ -47,7 +47,7 @@ namespace Sage.Business.Security
         }
     }
 
-    public static class SecurityServices
+    public static partial class SecurityServices
     {
         /// <summary>The stand-ins read the tables on every call and keep no cache, so there is nothing to refresh.</summary>
         public static void ForceCacheRefresh()

@@ -13,7 +13,7 @@ namespace Sage.Data.ELNETIA
         }
     }
 
-    public class ELNETIASessionFactory
+    public partial class ELNETIASessionFactory
     {
         /// <summary>The company data folder chosen at log-in; the start sets it.</summary>
         public static string CompanyDataFolder { get; set; }
