@@ -48,7 +48,7 @@ namespace Interop.tsDataAccessProblemUI
 
         public void Dispose()
         {
-            this.Finalize();
+            if (this.m_ConnectionPoint != null) Marshal.ReleaseComObject(this.m_ConnectionPoint);
             System.GC.SuppressFinalize(this);
         }
     }
