@@ -509,7 +509,7 @@ namespace Sage.Business.Reporting
 			ParameterType type = GetParameterType(index);
 			if (type == ParameterType.Discrete)
 			{
-                object o = ConvertTextToValue(((Control ) control.Control).Text, GetParameterValueType(index));
+                object o = ConvertTextToValue(control.Control is CheckBox ? ((CheckBox) control.Control).Checked.ToString() : ((Control ) control.Control).Text, GetParameterValueType(index));
                 if (null != o )
                 {
                     SetParameterValue(index, o);

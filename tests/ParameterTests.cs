@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using CrystalDecisions.ReportAppServer.ClientDoc;
+using Sage.Business.Reporting;
+using Syncfusion.Windows.Forms.Tools;
+using Xunit;
+
+namespace Tests
+{
+    public class ParameterTests
+    {
+        static Parameters Open(params string[] lines)
+        {
+            object path = Path.GetTempFileName();
+            File.WriteAllLines((string)path, lines);
+            var document = new ReportClientDocumentClass();
+            document.Open(ref path, 0);
+            File.Delete((string)path);
+            return new Report(document).Parameters;
+        }
+
+        [Fact]
+        public void PromptSetsTypedValuesAsCurrentValues()
+        {
+            Parameters parameters = Open("Customer|String|Discrete|Customer||Old|", "Amount|Number|Discrete|Amount|100||",
+                "AsOf|Date|Discrete|As of|||", "Voided|Boolean|Discrete|Voided|||", "Period|Number|Range|Periods|||");
+            var controls = new ParameterControl[5];
+            var form = new Form();
+            for (int i = 0; i < 5; i++)
+                form.Controls.Add((controls[i] = parameters.GenerateParameterControl(i)).Control);
+            form.Show();
+            Assert.Equal("Old", controls[0].Control.Text);
+            Assert.Equal("100", controls[1].Control.Text);
+            controls[0].Control.Text = "Acme";
+            controls[1].Control.Text = "250.5";
+            ((DateTimePicker)controls[2].Control).Value = new DateTime(2024, 3, 15);
+            ((CheckBox)controls[3].Control).Checked = true;
+            var range = (RangeControl)controls[4].Control;
+            range.GetStartControl().Text = "3";
+            range.GetEndControl().Text = "6";
+            foreach (ParameterControl pc in controls)
+                parameters.PersistParameterControl(pc);
+            form.Close();
+
+            Assert.Equal("Acme", parameters.GetParameterCurrentValue("Customer"));
+            Assert.Equal(250.5.ToString(), parameters.GetParameterCurrentValue("Amount"));
+            Assert.Equal(new DateTime(2024, 3, 15).ToString(), parameters.GetParameterCurrentValue("AsOf"));
+            Assert.Equal(true.ToString(), parameters.GetParameterCurrentValue("Voided"));
+            object start, end;
+            parameters.GetParameterCurrentRange("Period", out start, out end);
+            Assert.Equal(new object[] { 3.0, 6.0 }, new[] { start, end });
+        }
+
+        [Theory]
+        [InlineData("Boolean|Discrete||", typeof(CheckBox))]
+        [InlineData("Currency|Discrete||", typeof(CurrencyTextBox))]
+        [InlineData("Date|Discrete||", typeof(DateTimePicker))]
+        [InlineData("DateTime|Discrete||", typeof(DateTimePicker))]
+        [InlineData("Number|Discrete||", typeof(NumericTextBox))]
+        [InlineData("Time|Discrete||", typeof(MaskedEditBox))]
+        [InlineData("String|Discrete||", typeof(MaskedEditBox))]
+        [InlineData("String|Discrete||A;B", typeof(ComboBox))]
+        [InlineData("Date|Range||", typeof(RangeControl))]
+        public void EachValueTypeGetsItsControl(string typeKindPromptDefaults, Type control)
+        {
+            Assert.IsType(control, Open("P|" + typeKindPromptDefaults + "||").GenerateParameterControl(0).Control);
+        }
+
+        [Fact]
+        public void TextThatDoesNotConvertRaisesReportException()
+        {
+            Parameters parameters = Open("Amount|Number|Discrete|Amount|||", "Period|Date|Range|Periods|||");
+            ParameterControl amount = parameters.GenerateParameterControl(0);
+            amount.Control.Text = "ten";
+            Assert.Throws<ReportException>(() => parameters.PersistParameterControl(amount));
+            ParameterControl period = parameters.GenerateParameterControl(1);
+            ((RangeControl)period.Control).GetStartControl().Text = "";
+            Assert.Throws<ReportException>(() => parameters.PersistParameterControl(period));
+            Assert.Null(parameters.GetParameterCurrentValue(0));
+        }
+    }
+}
