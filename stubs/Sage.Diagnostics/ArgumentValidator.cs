@@ -3,7 +3,7 @@ using System;
 
 namespace Sage.Diagnostics
 {
-    public static class ArgumentValidator
+    public static partial class ArgumentValidator
     {
         /// <summary>Throws ArgumentOutOfRangeException unless min &lt;= value &lt;= max.</summary>
         public static void ValidateIntegerRange(int value, string argumentName, string caller, int min, int max)
