@@ -1,7 +1,7 @@
 // Stand-in for the maker's task security: a task of the applications' task list (table SEC_TASK in the
 // system data: TaskID, Application, TaskName) that activity security does not cover yet. Securing it gives
 // it an activity and a category of the same name ("AP - Enter Invoices") under the application's task
-// category ("AP Tasks", under "Tasks"), both granted to the Application Administrator role.
+// category ("AP Tasks", under the root of the category tree), both granted to the Application Administrator role.
 using System.Collections.Generic;
 using System.Data;
 using Sage.ActivitySecurity.STO;
@@ -35,8 +35,10 @@ namespace Sage.STO.Security
             DataTable categories = ActivityCategoryClass.GetActivityCategories(entityService);
             var granted = new List<string>();
 
-            string tasksId = Category(categories, "Tasks", null, granted);
-            string applicationId = Category(categories, _application + " Tasks", tasksId, granted);
+            DataRow[] roots = categories.Select(ActivityCategoryClass.ParentActivityCategoryIdentifier + " IS NULL OR " + ActivityCategoryClass.ParentActivityCategoryIdentifier + "=''",
+                ActivityCategoryClass.LeftNumColumnName);
+            string rootId = roots.Length > 0 ? (string)roots[0][ActivityCategoryClass.ActivityCategoryIdentifier] : Category(categories, "Tasks", null, granted);
+            string applicationId = Category(categories, _application + " Tasks", rootId, granted);
             string categoryId = Category(categories, NewActivityCategoryName, applicationId, granted);
 
             var activity = new ActivityClass { ActivityName = NewActivityCategoryName, AlternateActivityId = _taskId, DisplayName = _taskName, Description = NewActivityCategoryName };
@@ -63,11 +65,11 @@ namespace Sage.STO.Security
                 roleCategories.AddAssociation(adminId, id, adminCategories);
             entityService.UpdateEntity(adminCategories.DataSet);
 
-            int number = (int)categories.Select(ActivityCategoryClass.ActivityCategoryIdentifier + "='" + tasksId + "'")[0][ActivityCategoryClass.LeftNumColumnName] - 1;
-            ActivityCategoryClass.RecomputeLeftRightSetNumbers(entityService, tasksId, ref number);
+            int number = 0;
+            ActivityCategoryClass.RecomputeLeftRightSetNumbers(entityService, rootId, ref number);
         }
 
-        /// <summary>The id of the named category, which is added (numbered after every other category) when missing.</summary>
+        /// <summary>The id of the named category, which is added when missing (numbered again with its tree).</summary>
         private static string Category(DataTable categories, string name, string parentId, List<string> added)
         {
             string id = "";
@@ -75,10 +77,8 @@ namespace Sage.STO.Security
                 id = (string)existing[ActivityCategoryClass.ActivityCategoryIdentifier];
             if (id != "")
                 return id;
-            object last = categories.Compute("Max(" + ActivityCategoryClass.RightNumColumnName + ")", "");
             var category = new ActivityCategoryClass { ActivityCategoryName = name, DisplayName = name, Description = name, ParentActivityCategoryId = parentId,
-                Displayed = true, Tracked = true, LeftNumber = (last is int ? (int)last : 0) + 1 };
-            category.RightNumber = category.LeftNumber + 1;
+                Displayed = true, Tracked = true };
             DataRow row = categories.NewRow();
             category.SaveValues(row);
             categories.Rows.Add(row);
