@@ -1,5 +1,5 @@
 // Stand-in for the maker's path registrar: resolves tspath:// addresses. tspath://shared/ is the folder
-// of the installed assemblies, which here is the one output folder of the build.
+// of the installed assemblies, which here is the program's folder, the one output folder of the build.
 using System;
 using System.IO;
 
@@ -13,8 +13,7 @@ namespace Sage.Configuration
         {
             if (!url.StartsWith(SharedPrefix, StringComparison.OrdinalIgnoreCase))
                 throw new ArgumentException("Unknown path address: " + url, "url");
-            string shared = Path.GetDirectoryName(typeof(PathRegistrar).Assembly.Location);
-            return Path.Combine(shared, url.Substring(SharedPrefix.Length).Replace('/', Path.DirectorySeparatorChar));
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, url.Substring(SharedPrefix.Length).Replace('/', Path.DirectorySeparatorChar));
         }
     }
 }
