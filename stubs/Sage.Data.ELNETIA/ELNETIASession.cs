@@ -7,6 +7,12 @@ namespace Sage.Data.ELNETIA
     {
         public string CompanyDataFolder { get; set; }
 
+        /// <summary>The connection to the company's data: its data folder.</summary>
+        public AccountingConnectionInfo CompanyDataFolderConnection
+        {
+            get { return new ELNETIAPervasiveConnectionInfo { Database = CompanyDataFolder }; }
+        }
+
         public string GetString(string key)
         {
             return key == "UserName" ? Environment.UserName : null;
