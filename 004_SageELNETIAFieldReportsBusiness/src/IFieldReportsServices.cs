@@ -2,7 +2,6 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using System.Data;
 
-using Sage.STO.TransactionService;
 using Sage.STO.ApplicationAccessor;
 using Sage.Business.AOF;
 using Sage.Data.AOF;

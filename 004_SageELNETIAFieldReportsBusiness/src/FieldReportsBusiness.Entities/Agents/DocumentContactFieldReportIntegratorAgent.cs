@@ -6,7 +6,7 @@ using Sage.Business.AOF;
 using Sage.Business.ELNETIA;
 using Sage.ELNETIA.FieldReportsBusiness.Properties;
 using Sage.Data.ELNETIA;
-using Constants = Sage.ELNETIA.FieldReports.Entities;
+using Constants = Sage.ELNETIA.FieldReportsBusiness.Constants;
 using Entities = Sage.FieldReports.Entities;
 
 namespace Sage.ELNETIA.FieldReportsBusiness.Agents

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using Sage.Data.ELNETIA;
 using Sage.Data.AOF;
-using Sage.Data.ELNETIA.Interfaces;
 using Sage.FieldReports.Entities;
 using Sage.Business.AOF;
 using Sage.Business.ELNETIA;

@@ -4,6 +4,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
     using System.Collections;
     using System.Data;
     using Sage.AOF;
+    using Constants = Sage.ELNETIA.FieldReportsBusiness.Constants;
     using Sage.Business.AOF;
     using Sage.Business.ELNETIA;
     using Sage.ELNETIA.FieldReportsBusiness.Properties;

@@ -7,7 +7,6 @@ using Sage.Business.AOF;
 using Sage.ELNETIA.FieldReportsBusiness.Properties;
 using System.ComponentModel;
 using Sage.AOF;
-using Sage.LS1.Messaging;
 using Sage.Data.MetaData;
 using Sage.Business.ELNETIA;
 
