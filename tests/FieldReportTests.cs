@@ -1,0 +1,111 @@
+using System;
+using System.Globalization;
+using System.IO;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The field report jobs, run as the start runs them, on a copy of the sample company.</summary>
+    public class FieldReportTests : IDisposable
+    {
+        const string General = @"HKEY_LOCAL_MACHINE\Software\Timberline\General";
+        readonly string _company = Path.Combine(Path.GetTempPath(), "FieldReportTests-" + Guid.NewGuid().ToString("N"));
+        readonly object _applicationData = Registry.GetValue(General, "Application Data Directory", null);
+        readonly string _today = DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+
+        public FieldReportTests()
+        {
+            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "sample");
+            Directory.CreateDirectory(_company);
+            foreach (string file in Directory.GetFiles(Path.Combine(sample, "Companies", "Sample")))
+                File.Copy(file, Path.Combine(_company, Path.GetFileName(file)));
+            Registry.SetValue(General, "Application Data Directory", Path.GetFullPath(Path.Combine(sample, "AppData")));
+        }
+
+        public void Dispose()
+        {
+            Registry.SetValue(General, "Application Data Directory", _applicationData ?? "");
+            Directory.Delete(_company, true);
+        }
+
+        static string Run(params string[] args)
+        {
+            var output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                Assert.Equal(0, Start.Program.Main(args));
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return output.ToString();
+        }
+
+        [Fact]
+        public void F1_JobUsedOnFieldReport()
+        {
+            Assert.Equal("False", Run("job-used", _company, "1002").Trim());
+            Run("field-report", "new", _company, "1002", "-", "-", "1");
+            Assert.Equal("True", Run("job-used", _company, "1002").Trim());
+            Assert.Equal("False", Run("job-used", _company, "1003").Trim());
+        }
+
+        [Fact]
+        public void F2_NewReportIsPrefilledStampedAndSaved()
+        {
+            string saved = Run("field-report", "new", _company, "1001", "-", "-", "7", "FRDESC=Pour footings");
+            Assert.Contains("Saved field report 101", saved);
+            Assert.Contains("FRDATE = " + _today, saved);
+            Assert.Contains("FRTYPE = Daily", saved);
+            Assert.Contains("FRCRBY = " + Environment.UserName, saved);
+            Assert.Contains("FRCRDTE = " + _today, saved);
+            string shown = Run("field-report", "show", _company, "101");
+            Assert.Contains("FRDESC = Pour footings", shown);
+            Assert.Contains("FRNUM = 7", shown);
+            Assert.Contains("Saved field report 102", Run("field-report", "new", _company, "1001", "Weekly", "2024-05-06", "7"));
+        }
+
+        [Fact]
+        public void F2_DuplicateJobTypeDateNumberIsWarnedAndSaved()
+        {
+            Assert.DoesNotContain("Warning", Run("field-report", "new", _company, "1001", "-", "-", "7"));
+            string duplicate = Run("field-report", "new", _company, "1001", "-", "-", "7");
+            Assert.Contains("Warning: A Daily field report for job 1001 dated", duplicate);
+            Assert.Contains("Saved field report 102", duplicate);
+            Assert.DoesNotContain("Warning", Run("field-report", "new", _company, "1001", "-", "-", "8"));
+            Assert.DoesNotContain("Warning", Run("field-report", "new", _company, "1001", "Weekly", "-", "7"));
+        }
+
+        [Fact]
+        public void F2_UnknownOrMissingJobIsRefused()
+        {
+            Assert.Contains("Not saved: Invalid job.", Run("field-report", "new", _company, "9999", "-", "-", "1"));
+            Assert.Contains("Not saved: Job is required.", Run("field-report", "new", _company, "", "-", "-", "1"));
+            Assert.Equal("False", Run("job-used", _company, "9999").Trim());
+        }
+
+        [Fact]
+        public void F3_ShowListsSectionsWithNamesAndPercentComplete()
+        {
+            string shown = Run("field-report", "show", _company, "100");
+            Assert.Contains("FRJOBNAME = Riverside Office Building", shown);
+            Assert.Contains("FRPREP = 6f1c2a3e-0d4b-4c1e-9a57-1d2f3a4b5c60 (Maria Lopez)", shown);
+            Assert.Contains("CurrentPercentComplete = 40", shown);
+            Assert.Contains("FieldReportLabor: 1 row(s)", shown);
+            Assert.Contains("No field report 555", Run("field-report", "show", _company, "555"));
+        }
+
+        [Fact]
+        public void F9_PJSettings()
+        {
+            string settings = Run("pj-settings", _company);
+            Assert.Contains("FieldReportForm = Field Report.rpt", settings);
+            Assert.Contains("IncludeLabor = True", settings);
+            Assert.Contains("IncludePayrollTime = False", settings);
+        }
+    }
+}
