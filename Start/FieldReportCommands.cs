@@ -11,6 +11,7 @@ using Sage.ELNETIA.FieldReportsBusiness;
 using Sage.ELNETIA.FieldReportsBusiness.Services;
 using Sage.FieldReports.Entities;
 using Sage.Messaging;
+using Constants = Sage.ELNETIA.FieldReportsBusiness.Constants;
 
 namespace Start
 {
@@ -22,7 +23,7 @@ namespace Start
     {
         static partial void AddFieldReportCommands(IDictionary<string, Action<string[]>> commands)
         {
-            commands["job-used"] = args => Console.WriteLine(new FieldReportsServices().IsJobUsedOnFieldReport(Company(args, 1)[2]));
+            commands["job-used"] = args => Console.WriteLine(new FieldReportsServices().IsJobUsedOnFieldReport(Company(args, 1)[1]));
             commands["pj-settings"] = args => PrintPJSettings(Company(args, 1));
             commands["field-report"] = args =>
             {
@@ -31,7 +32,7 @@ namespace Start
                 else if (args.Length > 1 && args[1] == "show")
                     ShowFieldReport(Company(args, 2));
                 else
-                    throw new ArgumentException("usage: field-report new COMPANY JOB TYPE DATE NUMBER [COLUMN=VALUE...] | field-report show COMPANY ID");
+                    throw new ArgumentException("usage: field-report new COMPANY JOB TYPE|- DATE|- NUMBER [COLUMN=VALUE...] | field-report show COMPANY ID");
             };
         }
 
@@ -51,7 +52,7 @@ namespace Start
         static void NewFieldReport(string[] args)
         {
             if (args.Length < 5)
-                throw new ArgumentException("usage: field-report new COMPANY JOB TYPE DATE NUMBER [COLUMN=VALUE...]");
+                throw new ArgumentException("usage: field-report new COMPANY JOB TYPE|- DATE|- NUMBER [COLUMN=VALUE...]");
             IEntityService service = EntityServiceFactory.Create(ELNETIASessionFactory.GetELNETIASession());
             var task = new TaskSession();
             task.MessageBoard().TargetCache.AddRunningTarget("Warning", new WarningTarget());
@@ -99,7 +100,10 @@ namespace Start
             {
                 Console.WriteLine(section.TableName + ": " + section.Rows.Count + " row(s)");
                 foreach (DataRow row in section.Rows)
+                {
+                    Console.WriteLine("  -");
                     PrintRow(row, contacts);
+                }
             }
         }
 
@@ -111,12 +115,14 @@ namespace Start
                 Console.WriteLine(property.Name + " = " + property.GetValue(settings, null));
         }
 
-        /// <summary>One row, column by column; a contact column (marked by the contact key property) also shows the contact's name.</summary>
+        /// <summary>One row, column by column (empty ones left out); a contact column (marked by the contact key property) also shows the contact's name.</summary>
         static void PrintRow(DataRow row, ContactNameRetrievalService contacts = null)
         {
             foreach (DataColumn column in row.Table.Columns)
             {
                 string value = Text(row[column]);
+                if (value.Length == 0)
+                    continue;
                 if (contacts != null && column.ExtendedProperties.ContainsKey("ContactKey") && value.Length > 0)
                     value += " (" + contacts.RetrieveContactName(value) + ")";
                 Console.WriteLine("  " + column.ColumnName + " = " + value);

@@ -58,15 +58,15 @@ namespace Tests
         public void F2_NewReportIsPrefilledStampedAndSaved()
         {
             string saved = Run("field-report", "new", _company, "1001", "-", "-", "7", "FRDESC=Pour footings");
-            Assert.Contains("Saved field report 101", saved);
+            Assert.Contains("Saved field report 106", saved);
             Assert.Contains("FRDATE = " + _today, saved);
             Assert.Contains("FRTYPE = Daily", saved);
             Assert.Contains("FRCRBY = " + Environment.UserName, saved);
             Assert.Contains("FRCRDTE = " + _today, saved);
-            string shown = Run("field-report", "show", _company, "101");
+            string shown = Run("field-report", "show", _company, "106");
             Assert.Contains("FRDESC = Pour footings", shown);
             Assert.Contains("FRNUM = 7", shown);
-            Assert.Contains("Saved field report 102", Run("field-report", "new", _company, "1001", "Weekly", "2024-05-06", "7"));
+            Assert.Contains("Saved field report 107", Run("field-report", "new", _company, "1001", "Weekly", "2024-05-06", "7"));
         }
 
         [Fact]
@@ -75,7 +75,7 @@ namespace Tests
             Assert.DoesNotContain("Warning", Run("field-report", "new", _company, "1001", "-", "-", "7"));
             string duplicate = Run("field-report", "new", _company, "1001", "-", "-", "7");
             Assert.Contains("Warning: A Daily field report for job 1001 dated", duplicate);
-            Assert.Contains("Saved field report 102", duplicate);
+            Assert.Contains("Saved field report 107", duplicate);
             Assert.DoesNotContain("Warning", Run("field-report", "new", _company, "1001", "-", "-", "8"));
             Assert.DoesNotContain("Warning", Run("field-report", "new", _company, "1001", "Weekly", "-", "7"));
         }

@@ -87,10 +87,12 @@ namespace Sage.Business.AOF
                     continue;
                 }
                 if (target == null)
-                    target = stored.Rows.Add();
+                    target = stored.NewRow();
                 foreach (DataColumn column in changes.Columns)
                     if (stored.Columns.Contains(column.ColumnName) && stored.Columns[column.ColumnName].Expression == "")
                         target[column.ColumnName] = row[column];
+                if (target.RowState == DataRowState.Detached)
+                    stored.Rows.Add(target);
             }
             stored.AcceptChanges();
             Directory.CreateDirectory(Path.GetDirectoryName(TableFile(table)));
