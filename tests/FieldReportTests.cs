@@ -25,7 +25,11 @@ namespace Tests
 
         public void Dispose()
         {
-            Registry.SetValue(General, "Application Data Directory", _applicationData ?? "");
+            if (_applicationData != null)
+                Registry.SetValue(General, "Application Data Directory", _applicationData);
+            else
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"Software\Timberline\General", true))
+                    key.DeleteValue("Application Data Directory", false);
             Directory.Delete(_company, true);
         }
 
