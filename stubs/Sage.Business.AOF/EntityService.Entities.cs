@@ -27,9 +27,9 @@ namespace Sage.Business.AOF
         DataSet GetEntity(string entityName, string operationSetName, Hashtable parameters);
         DataSet GetEntity(string entityName, string operationSetName, Hashtable parameters, WorkingSet workingSet);
         DataSet GetEntity(string entityName, string operationSetName, Hashtable parameters, bool tablesByEntityName);
-        DataSet GetEntity(string entityName, string operationSetName, Hashtable parameters, bool tablesByEntityName, bool activateAgents);
+        DataSet GetEntity(string entityName, string operationSetName, Hashtable parameters, bool tablesByEntityName, bool flag);
         DataSet GetEntity(string entityName, string operationSetName, Hashtable parameters, WorkingSet workingSet, bool tablesByEntityName);
-        DataSet GetEntity(string entityName, string operationSetName, Hashtable parameters, WorkingSet workingSet, bool tablesByEntityName, bool activateAgents);
+        DataSet GetEntity(string entityName, string operationSetName, Hashtable parameters, WorkingSet workingSet, bool tablesByEntityName, bool flag);
         void FillTypedEntitySet(DataSet typedDataSet, Dictionary<string, string> entityOperationSets, Hashtable parameters, WorkingSet workingSet);
     }
 
@@ -66,6 +66,8 @@ namespace Sage.Business.AOF
             return definition;
         }
 
+        // The working set and the flags of these overloads change nothing here: the tables are always named
+        // after their entities, and agents are activated by typed fills only.
         public DataSet GetEntity(string entityName, string operationSetName)
         {
             return GetEntity(entityName, operationSetName, new Hashtable());
@@ -86,7 +88,7 @@ namespace Sage.Business.AOF
             return GetEntity(entityName, operationSetName, parameters);
         }
 
-        public DataSet GetEntity(string entityName, string operationSetName, Hashtable parameters, bool tablesByEntityName, bool activateAgents)
+        public DataSet GetEntity(string entityName, string operationSetName, Hashtable parameters, bool tablesByEntityName, bool flag)
         {
             return GetEntity(entityName, operationSetName, parameters);
         }
@@ -96,7 +98,7 @@ namespace Sage.Business.AOF
             return GetEntity(entityName, operationSetName, parameters);
         }
 
-        public DataSet GetEntity(string entityName, string operationSetName, Hashtable parameters, WorkingSet workingSet, bool tablesByEntityName, bool activateAgents)
+        public DataSet GetEntity(string entityName, string operationSetName, Hashtable parameters, WorkingSet workingSet, bool tablesByEntityName, bool flag)
         {
             return GetEntity(entityName, operationSetName, parameters);
         }

@@ -1,6 +1,5 @@
 // Stand-in for the maker's entity service transactions: a transaction holds the company's lock file
 // (so that other users wait) and keeps the table files as they were, to put them back on a rollback.
-using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;

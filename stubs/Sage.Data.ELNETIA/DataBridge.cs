@@ -3,7 +3,6 @@
 // parameters into the filter and evaluates it with DataTable.Select.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using System.Globalization;
