@@ -158,9 +158,9 @@ namespace Sage.Business.STO.ServerMigrator
         private static string NormalizeThePath(string dataFolderPath)
         {
             dataFolderPath = dataFolderPath.Trim();
-            dataFolderPath = dataFolderPath.TrimEnd((char)'\\');
+            dataFolderPath = dataFolderPath.TrimEnd((char)System.IO.Path.DirectorySeparatorChar);
 
-            return String.Format("{0}\\", dataFolderPath);
+            return String.Format("{0}" + System.IO.Path.DirectorySeparatorChar, dataFolderPath);
         }
 
     }
