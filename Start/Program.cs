@@ -16,6 +16,7 @@ namespace Start
             AddSecurityCommands(commands);
             AddFieldReportCommands(commands);
             AddMigrationCommands(commands);
+            AddDataFolderCommands(commands);
             AddParameterCommands(commands);
             Action<string[]> command;
             if (args.Length == 0 || !commands.TryGetValue(args[0], out command))
@@ -39,6 +40,7 @@ namespace Start
         static partial void AddSecurityCommands(IDictionary<string, Action<string[]>> commands);
         static partial void AddFieldReportCommands(IDictionary<string, Action<string[]>> commands);
         static partial void AddMigrationCommands(IDictionary<string, Action<string[]>> commands);
+        static partial void AddDataFolderCommands(IDictionary<string, Action<string[]>> commands);
         static partial void AddParameterCommands(IDictionary<string, Action<string[]>> commands);
     }
 }

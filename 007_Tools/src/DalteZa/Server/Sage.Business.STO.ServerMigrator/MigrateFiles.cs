@@ -1543,7 +1543,7 @@ namespace Sage.Business.STO.ServerMigrator
             }
             catch (Exception ex)
             {
-                _currentDataFolderJournalSection.AddLine(string.Format(StringsCustomerFacing.Error_CopyingDataFolderFiles, ex.Message));
+                _currentDataFolderJournalSection.AddLine(string.Format(StringsCustomerFacing.Error_CopyingDataFolderFiles, ex.Message, sourceFileDirectory));
                 throw ex;
             }
         }
