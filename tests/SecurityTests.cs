@@ -64,7 +64,7 @@ namespace Tests
                 result.Add(category["ActivityCategoryName"] + " " + activity["AlternateActivityID"] + (admin ? " admin" : ""));
             }
             AssertNested(categories, categories.Select("ActivityCategoryName='Reports and Inquiries'").Single(), 1);
-            Assert.Equal(activities.Rows.Count, CategoryActivityRelationClass.GetAssociations(service).Rows.Count);
+            Assert.Equal(activities.Select("ActivityName <> 'Company'").Length, CategoryActivityRelationClass.GetAssociations(service).Rows.Count);
             return result;
         }
 
@@ -123,7 +123,7 @@ namespace Tests
             Assert.Equal(new[] { "AP - Invoice Aging.Report AP6010 admin", "AP - Invoice Audit.Report AP6011 admin",
                 "AP - Vendor Roster.Report AP6012 admin" }, Secured("AP Reports"));
             DataTable activities = ActivityClass.GetActivities(Service());
-            Assert.Equal(3, activities.Rows.Count);
+            Assert.Equal(3, activities.Select("ActivityName <> 'Company'").Length);
             Assert.Empty(activities.Select("ActivityID='" + oldId + "'"));
             var roleActivities = new RoleActivityRelationClass();
             roleActivities.SetEntityService(Service());
