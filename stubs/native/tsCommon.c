@@ -4,11 +4,10 @@
  * GetNextPrinterNameFromMacro reads the macro one printer line a call and returns false at its end;
  * CloseMacroFile ends the reading. AddOldNewPrinterPair keeps pairs of old and new printer names (a later
  * pair for the same old name replaces the earlier); UpdateMacro rewrites a macro with each old printer name
- * (any case) replaced by its new one and its data folder set to the new data folder. */
+ * replaced by its new one and its data folder set to the new data folder. */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
-#include <strings.h>
 
 #define LINE_SIZE 4096
 
@@ -56,7 +55,7 @@ void AddOldNewPrinterPair(const char *oldPrinterName, const char *newPrinterName
 {
     int i;
 
-    for (i = 0; i < pair_count && strcasecmp(pairs[i].old_name, oldPrinterName) != 0; i++)
+    for (i = 0; i < pair_count && strcmp(pairs[i].old_name, oldPrinterName) != 0; i++)
         ;
     if (i == pair_count) {
         struct pair *grown = realloc(pairs, (pair_count + 1) * sizeof *pairs);
@@ -75,7 +74,7 @@ static const char *new_printer_name(const char *name, size_t length)
     int i;
 
     for (i = 0; i < pair_count; i++)
-        if (strlen(pairs[i].old_name) == length && strncasecmp(pairs[i].old_name, name, length) == 0)
+        if (strlen(pairs[i].old_name) == length && strncmp(pairs[i].old_name, name, length) == 0)
             return pairs[i].new_name;
     return NULL;
 }
