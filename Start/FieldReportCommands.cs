@@ -31,8 +31,13 @@ namespace Start
                     NewFieldReport(Company(args, 2));
                 else if (args.Length > 1 && args[1] == "show")
                     ShowFieldReport(Company(args, 2));
+                else if (args.Length > 1 && args[1] == "set")
+                    SetFieldReportRow(Company(args, 2));
+                else if (args.Length > 1 && args[1] == "prefill")
+                    PrefillFieldReportSection(Company(args, 2));
                 else
-                    throw new ArgumentException("usage: field-report new COMPANY JOB TYPE|- DATE|- NUMBER [COLUMN=VALUE...] | field-report show COMPANY ID");
+                    throw new ArgumentException("usage: field-report new COMPANY JOB TYPE|- DATE|- NUMBER [COLUMN=VALUE...] | field-report show COMPANY ID"
+                        + " | field-report set COMPANY ID SECTION [ROW] COLUMN=VALUE... | field-report prefill COMPANY ID SECTION");
             };
         }
 
@@ -47,7 +52,7 @@ namespace Start
 
         /// <summary>
         /// field-report new COMPANY JOB TYPE DATE NUMBER [COLUMN=VALUE...]: the new report screen (its agents prefill it),
-        /// the given values ("-" keeps the prefilled type or date), its warnings, the header validation, then save.
+        /// the given values ("-" keeps the prefilled type or date), its warnings, then the save.
         /// </summary>
         static void NewFieldReport(string[] args)
         {
@@ -70,21 +75,11 @@ namespace Start
                 DataColumn column = report.FieldReport.Columns[parts[0]];
                 header[column] = Convert.ChangeType(parts[1], column.DataType, CultureInfo.InvariantCulture);
             }
-            try
-            {
-                new ValidationService().FieldReportValid(header);
-            }
-            catch (RowColumnException refused)
-            {
-                Console.WriteLine("Not saved: " + refused.Message);
-                return;
-            }
-            service.UpdateEntity(report);
-            Console.WriteLine("Saved field report " + Text(header[Constants.FieldReport.FieldReportId]));
-            PrintRow(header);
+            if (SaveFieldReport(service, task, report))
+                PrintRow(header);
         }
 
-        /// <summary>field-report show COMPANY ID: the report screen with every section and the columns its agents add.</summary>
+        /// <summary>field-report show COMPANY ID: the report screen with every section and the columns its agents add, then its job's contact list.</summary>
         static void ShowFieldReport(string[] args)
         {
             double id = double.Parse(args[1], CultureInfo.InvariantCulture);
@@ -105,6 +100,7 @@ namespace Start
                     PrintRow(row, contacts);
                 }
             }
+            PrintJobContactList(service, report.FieldReport.Rows[0][Constants.FieldReport.Job].ToString());
         }
 
         /// <summary>pj-settings COMPANY: the project management settings.</summary>

@@ -3,7 +3,7 @@
 // rows with a filter (DataTable.Select after its parameters are bound, optionally through a parent table,
 // sorted, the first N) or runs a command: the text that the data assembly's command provider names, else
 // the stored procedure's own StoredProcedureCall text. A typed fill activates the agents that the
-// entity definition lists, in order, with the working set.
+// entity definition lists, in order, with the working set; a save activates those of the "Done" action.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -143,15 +143,30 @@ namespace Sage.Business.AOF
             typedDataSet.AcceptChanges();
             typedDataSet.EnforceConstraints = enforceConstraints;
             foreach (string entityName in entityOperationSets.Keys)
-                foreach (XmlElement definition in Entity(entityName).SelectNodes("Agent"))
-                {
-                    var agent = (IEntityRulesAgent)Activator.CreateInstance(Type.GetType(definition.GetAttribute("Type"), true), true);
-                    var rulesAgent = agent as EntityRulesAgent;
-                    if (rulesAgent != null)
-                        foreach (XmlElement property in definition.SelectNodes("Property"))
-                            rulesAgent.AgentProperties[property.GetAttribute("Name")] = property.GetAttribute("Value");
-                    agent.Activate(workingSet, typedDataSet.Tables[entityName]);
-                }
+                foreach (XmlElement definition in Entity(entityName).SelectNodes("Agent[not(@Action)]"))
+                    Activate(definition, workingSet, typedDataSet.Tables[entityName]);
+        }
+
+        /// <summary>A save activates the agents of the "Done" action on the changed tables of the entities saved.</summary>
+        partial void BeforeUpdate(DataSet dataSet)
+        {
+            foreach (DataTable table in dataSet.Tables)
+            {
+                XmlElement entity;
+                if (table.GetChanges() != null && Definitions.TryGetValue(table.TableName, out entity))
+                    foreach (XmlElement definition in entity.SelectNodes("Agent[@Action='Done']"))
+                        Activate(definition, new WorkingSet(), table);
+            }
+        }
+
+        private static void Activate(XmlElement definition, WorkingSet workingSet, DataTable table)
+        {
+            var agent = (IEntityRulesAgent)Activator.CreateInstance(Type.GetType(definition.GetAttribute("Type"), true), true);
+            var rulesAgent = agent as EntityRulesAgent;
+            if (rulesAgent != null)
+                foreach (XmlElement property in definition.SelectNodes("Property"))
+                    rulesAgent.AgentProperties[property.GetAttribute("Name")] = property.GetAttribute("Value");
+            agent.Activate(workingSet, table);
         }
 
         private static object Value(DataTable source, DataRow row, DataColumn column)

@@ -117,6 +117,7 @@ namespace Sage.Business.AOF
 
         public void UpdateEntity(DataSet dataSet)
         {
+            BeforeUpdate(dataSet);
             foreach (DataTable table in dataSet.Tables)
             {
                 if (table.GetChanges() == null)
@@ -127,6 +128,9 @@ namespace Sage.Business.AOF
             }
             dataSet.AcceptChanges();
         }
+
+        /// <summary>Runs the checks of a save before anything is written; one that throws stops the save.</summary>
+        partial void BeforeUpdate(DataSet dataSet);
 
         /// <summary>Maps a DataTable of an entity to its physical table; by default the names are the same.</summary>
         partial void PhysicalTableOf(DataTable table, ref string physicalTable);

@@ -280,6 +280,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                 try
                 {
                     rows[0][fieldName] = contactId;
+                    rows[0].AcceptChanges();
                 }
                 finally
                 {

@@ -49,7 +49,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                             //if there is not an existing precipitation UOM, determine it from the culture
                         else
                         {
-                            if (new RegionInfo(CultureInfo.CurrentCulture.LCID).IsMetric)
+                            if (RegionInfo.CurrentRegion.IsMetric)
                             {
                                 e.Row[Constants.FieldReportWeatherSiteCondition.PrecipitationUOM] = Sage.ELNETIA.FieldReportsBusiness.Properties.Resources.CentimeterAbbreviation;
                             }
@@ -81,7 +81,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                             //if there is not an existing temperature UOM, determine it from the culture
                         else
                         {
-                            if (new RegionInfo(CultureInfo.CurrentCulture.LCID).IsMetric)
+                            if (RegionInfo.CurrentRegion.IsMetric)
                             {
                                 e.Row[Constants.FieldReportWeatherSiteCondition.TemperatureUOM] = Sage.ELNETIA.FieldReportsBusiness.Properties.Resources.CelsiusAbbreviation;
                             }

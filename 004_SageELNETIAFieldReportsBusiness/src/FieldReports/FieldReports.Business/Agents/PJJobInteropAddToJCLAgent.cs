@@ -9,7 +9,6 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
 	using Interop.tsFactoryManager;
 	using Interop.tsGoldDataConnection;
 	using Interop.tsGoldSuiteManager;
-	using Interop.TSTRANSMGRINTERFACESLib;
 	using Sage.Business.AOF;
     using Sage.Business.ELNETIA.ProjectManagement;
 

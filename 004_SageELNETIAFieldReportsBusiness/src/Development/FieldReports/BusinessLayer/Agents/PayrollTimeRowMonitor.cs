@@ -75,8 +75,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                     return;
                 }
 
-                if ((e.Row[Constants.FieldReportPayrollTime.PayID].GetType() != typeof(DBNull))
-                    && (e.Row[Constants.FieldReportPayrollTime.PayID].ToString().Length < 1))
+                if ((e.Row[Constants.FieldReportPayrollTime.PayID].GetType() == typeof(DBNull))
+                    || (e.Row[Constants.FieldReportPayrollTime.PayID].ToString().Length < 1))
                 {
                     return;
                 }
