@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>The field report jobs, run as the start runs them, on a copy of the sample company.</summary>
-    public class FieldReportTests : IDisposable
+    public partial class FieldReportTests : IDisposable
     {
         const string General = @"HKEY_LOCAL_MACHINE\Software\Timberline\General";
         readonly string _company = Path.Combine(Path.GetTempPath(), "FieldReportTests-" + Guid.NewGuid().ToString("N"));
