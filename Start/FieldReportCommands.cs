@@ -31,6 +31,8 @@ namespace Start
                     NewFieldReport(Company(args, 2));
                 else if (args.Length > 1 && args[1] == "show")
                     ShowFieldReport(Company(args, 2));
+                else if (args.Length > 1 && PostingCommands.ContainsKey(args[1]))
+                    PostingCommands[args[1]](Company(args, 2));
                 else
                     throw new ArgumentException("usage: field-report new COMPANY JOB TYPE|- DATE|- NUMBER [COLUMN=VALUE...] | field-report show COMPANY ID");
             };

@@ -4,6 +4,8 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Xml;
+using Sage.Data.AOF;
+using Sage.Data.ELNETIA;
 using Sage.Messaging;
 
 namespace Sage.AOF
@@ -14,10 +16,17 @@ namespace Sage.AOF
         public const string IsDirty = "IsDirty";
     }
 
+    public enum WorkingSetScope
+    {
+        /// <summary>The whole process: every task and service.</summary>
+        Process
+    }
+
     public class WorkingSet
     {
         private readonly Hashtable _values = new Hashtable();
         private readonly MessageBoard _messageBoard = new MessageBoard();
+        private static readonly MessageBoard _processMessageBoard = new MessageBoard();
 
         public bool Contains(string key)
         {
@@ -43,11 +52,27 @@ namespace Sage.AOF
         {
             return _messageBoard;
         }
+
+        public MessageBoard MessageBoard(WorkingSetScope scope)
+        {
+            return _processMessageBoard;
+        }
     }
 
     /// <summary>The working set of one task (one screen).</summary>
     public class TaskSession : WorkingSet
     {
+        /// <summary>The session of the company logged in.</summary>
+        public ELNETIASession MainSession
+        {
+            get { return ELNETIASessionFactory.GetELNETIASession(); }
+        }
+
+        /// <summary>Shows a warning on the task's screen.</summary>
+        public void SendWarning(RowColumnException warning)
+        {
+            MessageBoard().SendMessage(new MessageTypeDescriptor("Warning").Xml, warning);
+        }
     }
 
     public class MessageBoard
