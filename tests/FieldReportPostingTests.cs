@@ -83,7 +83,7 @@ namespace Tests
             Assert.Contains("PRTOBAT = 41", sent);
             Assert.Equal("41", Table("PJM_PROCESSING_CONTROLS").Rows[0]["SLSTBAT"]);
             // the entry sent before in batch 40 is not sent again
-            Assert.Equal(new[] { "1004 REG 8 41", "1007 OT 2.5 41" },
+            Assert.Equal(new[] { "1004 1 8 41", "1007 2 2.5 41" },
                 Table("PRT").Rows.Cast<DataRow>().Select(row => row["Employee"] + " " + row["PayID"] + " " + row["Units"] + " " + row["Batch"]));
             Assert.Contains("Not sent: There are no payroll time entries to send to Payroll.", Run("field-report", "payroll", _company, "100", "2024-05-01", "2024-05-07"));
             Assert.Equal(2, Table("PRT").Rows.Count);

@@ -1,4 +1,4 @@
-// Stand-in for the COM type library tsComUtils: a collection of strings.
+// Stand-in for the tsComUtils type library's string collection (a native COM server that cannot be had here).
 using System.Collections.Generic;
 
 namespace Interop.tsComUtils
@@ -14,11 +14,11 @@ namespace Interop.tsComUtils
 
     public class StringCollectionClass : StringCollection
     {
-        private readonly List<string> _items = new List<string>();
+        internal readonly List<string> Items = new List<string>();
 
         public void Add(string item)
         {
-            _items.Add(item);
+            Items.Add(item);
         }
     }
 }
