@@ -1,6 +1,7 @@
 // Stand-in for the maker's application framework (AOF) state: the working set that agents and services
-// share, the task session (a working set of one task), and the message board through which they
-// reach the running screens (targets registered by message type).
+// share, the task session (a working set of one task, on the company logged in), and the message board
+// through which they reach the running screens (targets registered by message type; a working set has
+// its own, and all share the process's).
 using System.Collections;
 using System.Collections.Generic;
 using System.Xml;
