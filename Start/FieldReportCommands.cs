@@ -35,9 +35,12 @@ namespace Start
                     SetFieldReportRow(Company(args, 2));
                 else if (args.Length > 1 && args[1] == "prefill")
                     PrefillFieldReportSection(Company(args, 2));
+                else if (args.Length > 1 && PostingCommands.ContainsKey(args[1]))
+                    PostingCommands[args[1]](Company(args, 2));
                 else
                     throw new ArgumentException("usage: field-report new COMPANY JOB TYPE|- DATE|- NUMBER [COLUMN=VALUE...] | field-report show COMPANY ID"
-                        + " | field-report set COMPANY ID SECTION [ROW] COLUMN=VALUE... | field-report prefill COMPANY ID SECTION");
+                        + " | field-report set COMPANY ID SECTION [ROW] COLUMN=VALUE... | field-report prefill COMPANY ID SECTION"
+                        + " | field-report post-jc COMPANY ID | field-report payroll COMPANY ID BEGIN END");
             };
         }
 
