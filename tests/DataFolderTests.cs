@@ -2,37 +2,26 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using Microsoft.Win32;
 using Sage.Business.AOF;
 using Sage.Business.ELNETIA;
 using Sage.Business.STO.ServerMigrator;
 using Xunit;
 
 /// <summary>Company data folders, macros and attachments moved through the start's commands, on a copy of the sample system data whose companies live in hand-made folders.</summary>
-public class DataFolderTests : IDisposable
+public class DataFolderTests : SampleData
 {
-    const string GeneralKey = @"HKEY_LOCAL_MACHINE\Software\Timberline\General";
-    readonly string folder = Path.Combine(Path.GetTempPath(), "datafolders-" + Guid.NewGuid().ToString("N"));
-    readonly object previous = Registry.GetValue(GeneralKey, "Application Data Directory", null);
-
     public DataFolderTests()
     {
-        string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "sample", "AppData");
+        string sample = Path.Combine(Sample, "AppData");
         foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
         {
             string copy = Path.Combine(folder, "AppData", file.Substring(sample.Length + 1));
             Directory.CreateDirectory(Path.GetDirectoryName(copy));
             File.WriteAllText(copy, File.ReadAllText(file).Replace("/tmp/OldServer/", Path.Combine(folder, "Old") + "/"));
         }
-        Registry.SetValue(GeneralKey, "Application Data Directory", Path.Combine(folder, "AppData"));
+        UseApplicationData(Path.Combine(folder, "AppData"));
         foreach (string company in new[] { "Acme", "Baker", "Cedar" })
             Write(Old(company) + "MASTER.JCM", "Job 100 " + company);
-    }
-
-    public void Dispose()
-    {
-        Registry.SetValue(GeneralKey, "Application Data Directory", previous ?? "");
-        Directory.Delete(folder, true);
     }
 
     string Old(string company) { return Path.Combine(folder, "Old", company) + "/"; }
@@ -42,16 +31,6 @@ public class DataFolderTests : IDisposable
     {
         Directory.CreateDirectory(Path.GetDirectoryName(file));
         File.WriteAllText(file, text);
-    }
-
-    /// <summary>Runs a command of the start; returns its exit code and what it printed.</summary>
-    static Tuple<int, string> Run(params string[] args)
-    {
-        TextWriter console = Console.Out;
-        var output = new StringWriter();
-        Console.SetOut(output);
-        try { return Tuple.Create(Start.Program.Main(args), output.ToString()); }
-        finally { Console.SetOut(console); }
     }
 
     /// <summary>The company's role: its name and the data folder it is limited to.</summary>
@@ -72,7 +51,7 @@ public class DataFolderTests : IDisposable
     {
         Write(Old("Acme") + "Macros/reports.mac", "Printer=Plotter");
 
-        Assert.Equal(0, Run("migrate-data-folders", "Acme Builders=" + Old("Acme") + "=" + New("Acme"), "Baker Construction=" + Old("Baker") + "=" + New("Baker")).Item1);
+        Run(0, "migrate-data-folders", "Acme Builders=" + Old("Acme") + "=" + New("Acme"), "Baker Construction=" + Old("Baker") + "=" + New("Baker"));
 
         Assert.Equal("Printer=Plotter", File.ReadAllText(New("Acme") + "Macros/reports.mac"));
         foreach (var company in new[] { Tuple.Create("Acme", "Acme Builders"), Tuple.Create("Baker", "Baker Construction") })
@@ -93,11 +72,10 @@ public class DataFolderTests : IDisposable
         string missing = Path.Combine(folder, "Old", "Missing") + "/";
         Write(New("Cedar") + "stale.txt", "left from before");
 
-        Tuple<int, string> result = Run("migrate-data-folders", "Cedar Homes=" + missing + "=" + New("Cedar"), "Acme Builders=" + Old("Acme") + "=" + New("Acme"));
+        string output = Run(1, "migrate-data-folders", "Cedar Homes=" + missing + "=" + New("Cedar"), "Acme Builders=" + Old("Acme") + "=" + New("Acme"));
 
-        Assert.Equal(1, result.Item1);
-        Assert.Contains("The following error occurred copying data folder files: No " + missing, result.Item2);
-        Assert.Contains("The data could not be successfully migrated", result.Item2);
+        Assert.Contains("The following error occurred copying data folder files: No " + missing, output);
+        Assert.Contains("The data could not be successfully migrated", output);
         Assert.False(Directory.Exists(New("Cedar")));
         Assert.Equal(Old("Cedar"), Listed("Cedar Homes"));
         Assert.True(File.Exists(New("Acme") + "MASTER.JCM"));
@@ -107,7 +85,7 @@ public class DataFolderTests : IDisposable
     [Fact]
     public void UpdateCompanyPathRepointsOneRole()
     {
-        Assert.Equal(0, Run("update-company-path", Old("Baker"), Path.Combine(folder, "New", "Baker")).Item1);
+        Run(0, "update-company-path", Old("Baker"), Path.Combine(folder, "New", "Baker"));
 
         Assert.Equal("Baker Construction (" + New("Baker") + ") / " + New("Baker"), Role("Baker Construction"));
         Assert.Equal("Acme Builders (" + Old("Acme") + ") / " + Old("Acme"), Role("Acme Builders"));
@@ -120,14 +98,13 @@ public class DataFolderTests : IDisposable
         Write(New("Acme") + "reports.mac", "DataFolder=" + Old("Acme") + "\r\nRun=JC Job List\r\nPrinter=HP LaserJet 4\r\nPrinter=Plotter\r\n");
         Write(New("Acme") + "Daily/daily.mac", "Printer=hp laserjet 4\nPrinter=HP LaserJet 4\n");
 
-        Tuple<int, string> result = Run("migrate-macros", New("Acme"), "HP LaserJet 4=Office Printer");
+        string output = Run(0, "migrate-macros", New("Acme"), "HP LaserJet 4=Office Printer");
 
-        Assert.Equal(0, result.Item1);
         Assert.Equal(new[] { "Printer: HP LaserJet 4 -> Office Printer", "Printer: Plotter -> Plotter", "Printer: hp laserjet 4 -> hp laserjet 4" },
-            result.Item2.Split('\n').Where(line => line.StartsWith("Printer: ")).OrderBy(line => line, StringComparer.Ordinal).ToArray());
+            output.Split('\n').Where(line => line.StartsWith("Printer: ")).OrderBy(line => line, StringComparer.Ordinal).ToArray());
         Assert.Equal("DataFolder=" + New("Acme") + "\r\nRun=JC Job List\r\nPrinter=Office Printer\r\nPrinter=Plotter\r\n", File.ReadAllText(New("Acme") + "reports.mac"));
         Assert.Equal("Printer=hp laserjet 4\nPrinter=Office Printer\n", File.ReadAllText(New("Acme") + "Daily/daily.mac"));
-        Assert.Contains(New("Acme") + "Daily/daily.mac", result.Item2);
+        Assert.Contains(New("Acme") + "Daily/daily.mac", output);
     }
 
     [Fact]
@@ -141,12 +118,11 @@ public class DataFolderTests : IDisposable
         string links = "Job 100\nLink=" + Path.Combine(oldAttachments, "Acme", "contract.pdf") + "\nJob 200\nLink=" + Path.Combine(oldAttachments, "Shared", "logo.png") + "\n";
         Write(New("Acme") + "MASTER.JCM", links);
 
-        Tuple<int, string> result = Run("migrate-attachments", New("Acme"), Path.Combine(oldAttachments, "Acme") + "=" + newAttachments);
+        string output = Run(0, "migrate-attachments", New("Acme"), Path.Combine(oldAttachments, "Acme") + "=" + newAttachments);
 
-        Assert.Equal(0, result.Item1);
-        Assert.Contains("Attachment folder: " + Path.Combine(oldAttachments, "Shared") + " -> " + Path.Combine(oldAttachments, "Shared") + " (data folders: " + New("Acme") + ")", result.Item2);
+        Assert.Contains("Attachment folder: " + Path.Combine(oldAttachments, "Shared") + " -> " + Path.Combine(oldAttachments, "Shared") + " (data folders: " + New("Acme") + ")", output);
         Assert.Equal("contract", File.ReadAllText(Path.Combine(newAttachments, "contract.pdf")));
         Assert.Equal(links.Replace(Path.Combine(oldAttachments, "Acme", "contract.pdf"), Path.Combine(newAttachments, "contract.pdf")), File.ReadAllText(New("Acme") + "MASTER.JCM"));
-        Assert.Contains(" 1 attachment links replaced", result.Item2);
+        Assert.Contains(" 1 attachment links replaced", output);
     }
 }

@@ -1,52 +1,20 @@
 using System;
 using System.Globalization;
 using System.IO;
-using Microsoft.Win32;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>The field report jobs, run as the start runs them, on a copy of the sample company.</summary>
-    public partial class FieldReportTests : IDisposable
+    public partial class FieldReportTests : SampleData
     {
-        const string General = @"HKEY_LOCAL_MACHINE\Software\Timberline\General";
-        readonly string _company = Path.Combine(Path.GetTempPath(), "FieldReportTests-" + Guid.NewGuid().ToString("N"));
-        readonly object _applicationData = Registry.GetValue(General, "Application Data Directory", null);
+        readonly string _company;
         readonly string _today = DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
 
         public FieldReportTests()
         {
-            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "sample");
-            Directory.CreateDirectory(_company);
-            foreach (string file in Directory.GetFiles(Path.Combine(sample, "Companies", "Sample")))
-                File.Copy(file, Path.Combine(_company, Path.GetFileName(file)));
-            Registry.SetValue(General, "Application Data Directory", Path.GetFullPath(Path.Combine(sample, "AppData")));
-        }
-
-        public void Dispose()
-        {
-            if (_applicationData != null)
-                Registry.SetValue(General, "Application Data Directory", _applicationData);
-            else
-                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"Software\Timberline\General", true))
-                    key.DeleteValue("Application Data Directory", false);
-            Directory.Delete(_company, true);
-        }
-
-        static string Run(params string[] args)
-        {
-            var output = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(output);
-            try
-            {
-                Assert.Equal(0, Start.Program.Main(args));
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            return output.ToString();
+            _company = Copy(Path.Combine(Sample, "Companies", "Sample"), folder);
+            UseApplicationData(Path.Combine(Sample, "AppData"));
         }
 
         [Fact]

@@ -7,38 +7,24 @@ using Sage.Business.STO.ServerMigrator;
 using Xunit;
 
 /// <summary>Server migration from a copy of the sample old server to a copy of the sample application data.</summary>
-public class MigrationTests : IDisposable
+public class MigrationTests : SampleData
 {
-    const string GeneralKey = @"HKEY_LOCAL_MACHINE\Software\Timberline\General";
     const string SharesKey = @"SYSTEM\CurrentControlSet\Services\LanmanServer\Shares";
-    readonly string folder = Path.Combine(Path.GetTempPath(), "migration-" + Guid.NewGuid().ToString("N"));
     readonly string appData, oldServer;
 
     public MigrationTests()
     {
-        string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "sample");
-        appData = Copy(Path.Combine(sample, "AppData"), Path.Combine(folder, "AppData"));
-        oldServer = Copy(Path.Combine(sample, "OldServer"), Path.Combine(folder, "OldServer"));
-        Registry.SetValue(GeneralKey, "Application Data Directory", appData);
+        appData = Copy(Path.Combine(Sample, "AppData"), Path.Combine(folder, "AppData"));
+        oldServer = Copy(Path.Combine(Sample, "OldServer"), Path.Combine(folder, "OldServer"));
+        UseApplicationData(appData);
         Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + SharesKey, "OLDSERVER", new[] { "Path=" + oldServer, "Type=0" });
     }
 
-    static string Copy(string from, string to)
-    {
-        foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
-        {
-            string copy = Path.Combine(to, file.Substring(from.Length + 1));
-            Directory.CreateDirectory(Path.GetDirectoryName(copy));
-            File.Copy(file, copy);
-        }
-        return to;
-    }
-
-    public void Dispose()
+    public override void Dispose()
     {
         using (RegistryKey shares = Registry.LocalMachine.OpenSubKey(SharesKey, true))
             shares.DeleteValue("OLDSERVER");
-        Directory.Delete(folder, true);
+        base.Dispose();
     }
 
     string Migrate()

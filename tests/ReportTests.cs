@@ -6,23 +6,21 @@ using Microsoft.Win32;
 using Sage.Business.Reporting;
 using Xunit;
 
-public class ReportTests
+public class ReportTests : SampleData
 {
-    readonly string appData = Path.Combine(Path.GetTempPath(), "reports-" + Guid.NewGuid().ToString("N"));
-
     public ReportTests()
     {
-        Directory.CreateDirectory(Path.Combine(appData, "Accounting", "Report"));
-        Directory.CreateDirectory(Path.Combine(appData, "Accounting", "Inquiry"));
-        Directory.CreateDirectory(Path.Combine(appData, "System"));
-        Registry.SetValue(@"HKEY_LOCAL_MACHINE\Software\Timberline\General", "Application Data Directory", appData);
+        Directory.CreateDirectory(Path.Combine(folder, "Accounting", "Report"));
+        Directory.CreateDirectory(Path.Combine(folder, "Accounting", "Inquiry"));
+        Directory.CreateDirectory(Path.Combine(folder, "System"));
+        UseApplicationData(folder);
         Registry.SetValue(@"HKEY_CURRENT_USER\Software\Timberline\Information Assistant", "AppsNotAvailable", "GL");
     }
 
     /// <summary>Writes a design file: 140-byte header, then one record per design (title|submenu|report path).</summary>
     string Write(string relativePath, bool processed, params string[] designs)
     {
-        string file = Path.Combine(appData, relativePath);
+        string file = Path.Combine(folder, relativePath);
         bool menu = file.EndsWith(".mnu");
         var data = new byte[140 + designs.Length * (menu ? 356 : 100)];
         Encoding.ASCII.GetBytes("8.5").CopyTo(data, 0);
@@ -64,7 +62,7 @@ public class ReportTests
         IDesignInfoCollection inquiries = new InqDesignProvider().DesignsFromFileAndPath(Write("AP.inq", true, "Vendor Inquiry|Vendors|"));
         Assert.True(inquiries.Processed);
         Assert.Equal(7, inquiries[0].ReportType);
-        Assert.Null(new MnuDesignProvider().DesignsFromFileAndPath(Path.Combine(appData, "none.mnu")));
+        Assert.Null(new MnuDesignProvider().DesignsFromFileAndPath(Path.Combine(folder, "none.mnu")));
     }
 
     [Fact]
@@ -79,7 +77,7 @@ public class ReportTests
 
         Assert.Equal(new[] { "Vendor List", "Aging" }, Designs(provider.DesignsFromAppAbbreviation("AP")).Select(d => d.Title));
         Assert.True(provider.UserFileExists("JC"));
-        Assert.True(File.Exists(Path.Combine(appData, "Accounting", "Report", "JCuser.mnu")));
+        Assert.True(File.Exists(Path.Combine(folder, "Accounting", "Report", "JCuser.mnu")));
         Assert.Equal("Job List", provider.DesignsFromAppAbbreviation("JC")[0].Title);
         // a processed default adds nothing
         Assert.Equal(new[] { "Own Inquiry" }, Designs(new InqDesignProvider().DesignsFromAppAbbreviation("AP")).Select(d => d.Title));
@@ -88,7 +86,7 @@ public class ReportTests
     [Fact]
     public void InstalledDesignsLeaveOutUnavailableAndNonEisApplications()
     {
-        File.WriteAllLines(Path.Combine(appData, "System", "InstalledApps.txt"),
+        File.WriteAllLines(Path.Combine(folder, "System", "InstalledApps.txt"),
             new[] { "AP,Accounts Payable,True", "PR,Payroll,False", "EQ,Equipment,False", "GL,General Ledger,True" });
         foreach (string app in new[] { "AP", "PR", "EQ", "GL" })
             Write(Path.Combine("Accounting", "Report", app + ".mnu"), false, app + " List|Lists|");

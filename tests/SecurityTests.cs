@@ -1,9 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using Microsoft.Win32;
 using Sage.Business.AOF;
 using Sage.Business.Reporting;
 using Sage.Business.Security;
@@ -12,28 +10,11 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Report and inquiry security on a copy of the sample system data.</summary>
-    public class SecurityTests : IDisposable
+    public class SecurityTests : SampleData
     {
-        const string GeneralKey = @"HKEY_LOCAL_MACHINE\Software\Timberline\General";
-        readonly string _folder = Path.Combine(Path.GetTempPath(), "security-" + Guid.NewGuid().ToString("N"));
-        readonly object _previous = Registry.GetValue(GeneralKey, "Application Data Directory", null);
-
         public SecurityTests()
         {
-            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "sample", "AppData");
-            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
-            {
-                string copy = Path.Combine(_folder, file.Substring(sample.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
-            }
-            Registry.SetValue(GeneralKey, "Application Data Directory", _folder);
-        }
-
-        public void Dispose()
-        {
-            Registry.SetValue(GeneralKey, "Application Data Directory", _previous ?? "");
-            Directory.Delete(_folder, true);
+            UseApplicationData(Copy(Path.Combine(Sample, "AppData"), folder));
         }
 
         static IEntityService Service()
@@ -111,7 +92,7 @@ namespace Tests
             SecuritySynchronizer.SynchronizeReports("AP");
             string oldId = ActivityClass.GetActivities(Service()).Select("ActivityName='AP - Vendor List.Report'").Single()["ActivityID"].ToString();
 
-            string menu = Path.Combine(_folder, "Accounting", "Report", "APuser.mnu");
+            string menu = Path.Combine(folder, "Accounting", "Report", "APuser.mnu");
             byte[] data = File.ReadAllBytes(menu);
             data[108] = 3;                                   // drop the last design, Vendor Aging
             byte[] title = new byte[31];
