@@ -34,10 +34,9 @@ namespace Start
         {
             if (args.Length < 2)
                 throw new ArgumentException("usage: field-report post-jc COMPANY ID");
-            FieldReportDataSet report;
+            IEntityService service;
             TaskSession task;
-            if (!OpenFieldReport(args[1], out report, out task))
-                return;
+            FieldReportDataSet report = OpenFieldReport(args[1], out service, out task);
             DataTable activities = report.FieldReportWorkActivitiesAndProgress;
             var jobCost = new EntityService(ELNETIASessionFactory.GetELNETIASession());
             DataTable before = jobCost.LoadTable(JctFile);
@@ -79,10 +78,9 @@ namespace Start
         {
             if (args.Length < 4)
                 throw new ArgumentException("usage: field-report payroll COMPANY ID BEGIN END");
-            FieldReportDataSet report;
+            IEntityService service;
             TaskSession task;
-            if (!OpenFieldReport(args[1], out report, out task))
-                return;
+            FieldReportDataSet report = OpenFieldReport(args[1], out service, out task);
             DateTime begin = DateTime.Parse(args[2], CultureInfo.InvariantCulture);
             DateTime end = DateTime.Parse(args[3], CultureInfo.InvariantCulture);
             var screen = new FieldReportDataManager { ParentRow = report.FieldReport.Rows[0], taskSession = task };
@@ -101,7 +99,7 @@ namespace Start
             }
             payroll.SendTransactionsToPayroll(screen, begin, end);
             payroll.CleanUp();
-            EntityServiceFactory.Create(ELNETIASessionFactory.GetELNETIASession()).UpdateEntity(report);
+            service.UpdateEntity(report);
 
             Console.WriteLine("Sent " + unsent.Length + " payroll time entr" + (unsent.Length == 1 ? "y" : "ies") + " to Payroll");
             foreach (DataRow row in unsent)
@@ -109,22 +107,6 @@ namespace Start
                 Console.WriteLine("  -");
                 PrintRow(row);
             }
-        }
-
-        /// <summary>Opens a field report as its screen does, with the screen's warning display.</summary>
-        static bool OpenFieldReport(string id, out FieldReportDataSet report, out TaskSession task)
-        {
-            report = null;
-            task = new TaskSession();
-            double reportId = double.Parse(id, CultureInfo.InvariantCulture);
-            if (!Utilities.DoesFieldReportExist(reportId))
-            {
-                Console.WriteLine("No field report " + id);
-                return false;
-            }
-            task.MessageBoard().TargetCache.AddRunningTarget("Warning", new WarningTarget());
-            report = Utilities.GetFieldReportDataSet(EntityServiceFactory.Create(ELNETIASessionFactory.GetELNETIASession()), task, reportId, "");
-            return true;
         }
     }
 }
