@@ -45,11 +45,33 @@ namespace Tests
 
             Assert.Equal("Acme", parameters.GetParameterCurrentValue("Customer"));
             Assert.Equal(250.5.ToString(), parameters.GetParameterCurrentValue("Amount"));
-            Assert.Equal(new DateTime(2024, 3, 15).ToString(), parameters.GetParameterCurrentValue("AsOf"));
+            Assert.Equal(new DateTime(2024, 3, 15).ToLongDateString(), parameters.GetParameterCurrentValue("AsOf"));
             Assert.Equal(true.ToString(), parameters.GetParameterCurrentValue("Voided"));
             object start, end;
             parameters.GetParameterCurrentRange("Period", out start, out end);
             Assert.Equal(new object[] { 3.0, 6.0 }, new[] { start, end });
+        }
+
+        [Fact]
+        public void PresetValuesFillTheControlsAndPersistUnchanged()
+        {
+            Parameters parameters = Open("Flag|Boolean|Discrete|Flag|True||", "AsOf|Date|Discrete|As of||2025-01-31|",
+                "At|Time|Discrete|At|08:30:00||");
+            var form = new Form();
+            var controls = new ParameterControl[3];
+            for (int i = 0; i < 3; i++)
+                form.Controls.Add((controls[i] = parameters.GenerateParameterControl(i)).Control);
+            form.Show();
+            Assert.True(((CheckBox)controls[0].Control).Checked);
+            Assert.Equal(new DateTime(2025, 1, 31), ((DateTimePicker)controls[1].Control).Value.Date);
+            Assert.Equal("08:30:00", controls[2].Control.Text);
+            foreach (ParameterControl pc in controls)
+                parameters.PersistParameterControl(pc);
+            form.Close();
+
+            Assert.Equal("True", parameters.GetParameterCurrentValue("Flag"));
+            Assert.Equal(new DateTime(2025, 1, 31).ToLongDateString(), parameters.GetParameterCurrentValue("AsOf"));
+            Assert.Equal("08:30:00", parameters.GetParameterCurrentValue("At"));
         }
 
         [Theory]

@@ -58,7 +58,7 @@ namespace CrystalDecisions.ReportAppServer.ClientDoc
                 int dots = v.IndexOf("..");
                 if (dots < 0)
                 {
-                    values.Add(new ParameterFieldDiscreteValue { Value = ReadValue(field.Type, v) });
+                    values.Add(new ParameterFieldDiscreteValue { Value = ReadValue(field.Type, v), Type = field.Type });
                     continue;
                 }
                 var range = new ParameterFieldRangeValueClass { BeginValue = ReadValue(field.Type, v.Substring(0, dots)), EndValue = ReadValue(field.Type, v.Substring(dots + 2)) };

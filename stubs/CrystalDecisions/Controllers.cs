@@ -34,7 +34,7 @@ namespace CrystalDecisions.ReportAppServer.Controllers
             if (index < 0)
                 throw new System.ArgumentException("No parameter field " + parameterName, "parameterName");
             fields[index].CurrentValues.Clear();
-            fields[index].CurrentValues.Add(value as ISCRValue ?? new ParameterFieldDiscreteValue { Value = value });
+            fields[index].CurrentValues.Add(value as ISCRValue ?? new ParameterFieldDiscreteValue { Value = value, Type = fields[index].Type });
         }
     }
 }

@@ -116,16 +116,34 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
             return Text(CultureInfo.InvariantCulture);
         }
 
+        /// <summary>The value's text, as the check box reads it.</summary>
+        public override string ToString()
+        {
+            return ComputeText();
+        }
+
         protected abstract string Text(IFormatProvider format);
     }
 
     public class ParameterFieldDiscreteValue : Value, ISCRParameterFieldDiscreteValue
     {
         public object Value { get; set; }
+        /// <summary>The value type of the field that holds the value.</summary>
+        internal CrFieldValueTypeEnum Type { get; set; }
 
+        /// <summary>A date is the long date that the date picker shows, a time its time of day.</summary>
         protected override string Text(IFormatProvider format)
         {
-            return Convert.ToString(Value, format);
+            switch (Type)
+            {
+                case CrFieldValueTypeEnum.crFieldValueTypeDate:
+                case CrFieldValueTypeEnum.crFieldValueTypeDateTime:
+                    return string.Format(CultureInfo.CurrentCulture, "{0:D}", Value);
+                case CrFieldValueTypeEnum.crFieldValueTypeTime:
+                    return string.Format(format, "{0:HH:mm:ss}", Value);
+                default:
+                    return Convert.ToString(Value, format);
+            }
         }
     }
 
