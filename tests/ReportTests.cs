@@ -76,6 +76,8 @@ public class ReportTests : SampleData
         var provider = new MnuDesignProvider();
 
         Assert.Equal(new[] { "Vendor List", "Aging" }, Designs(provider.DesignsFromAppAbbreviation("AP")).Select(d => d.Title));
+        // no user file yet: no designs
+        Assert.Null(provider.DesignsFromAppAbbreviation("JC"));
         Assert.True(provider.UserFileExists("JC"));
         Assert.True(File.Exists(Path.Combine(folder, "Accounting", "Report", "JCuser.mnu")));
         Assert.Equal("Job List", provider.DesignsFromAppAbbreviation("JC")[0].Title);

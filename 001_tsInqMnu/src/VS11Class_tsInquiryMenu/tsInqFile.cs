@@ -67,12 +67,18 @@ namespace Sage.Business.Reporting
                     else
                         System.Threading.Thread.Sleep(1000);      // wait 1 second
                 }
+                catch (Exception)
+                {
+                    if (bOpened)
+                        Close();
+                    throw;
+                }
             }
 
             if (bOpened)
                 Close();
 
-            return true;
+            return bCouldNotOpen;
         }
 
         /// <summary>
@@ -98,7 +104,8 @@ namespace Sage.Business.Reporting
         {
             BinaryReader file = new BinaryReader(m_fs);
 
-            // Read header
+            // Read header, from the start on a retry
+            file.BaseStream.Seek(0, System.IO.SeekOrigin.Begin);
             m_hdr = new hdr_def(file.ReadBytes(hdr_def.ByteSize));
 
             // Seek to the design section (e.g. skip over user def'd window dirs

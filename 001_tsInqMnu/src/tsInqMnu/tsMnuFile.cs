@@ -60,11 +60,17 @@ namespace Sage.Business.Reporting
 					// slow things down so the other guy can finish working with it
 					System.Threading.Thread.Sleep(500);
 				}
+				catch(Exception)
+				{
+					if(bOpenedHere)
+						Close();
+					throw;
+				}
 
 			}
 			if(bOpenedHere)
 				Close();
-			return true;
+			return bDone;
 		}
 		public void Open(FileMode mode, FileAccess access)
 		{
@@ -82,7 +88,8 @@ namespace Sage.Business.Reporting
 			// set up a binary reader
 			BinaryReader br = new BinaryReader((Stream)m_fs);
 
-			// read 'header' of file - must be lengthof(hdr_def)
+			// read 'header' of file - must be lengthof(hdr_def), from the start on a retry
+			br.BaseStream.Seek(0,SeekOrigin.Begin);
 			m_hdr = new hdr_def(br.ReadBytes(hdr_def.ByteSize));
 
 

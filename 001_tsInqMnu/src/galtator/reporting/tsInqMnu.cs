@@ -69,7 +69,7 @@ namespace Sage.Business.Reporting
 			IDesignInfoCollection defaultDesigns = DesignsFromFileAndPath(_file.GetDefaultFileName(appAbbrev));
 			IDesignInfoCollection userDesigns = DesignsFromFileAndPath(_file.GetUserFileName(appAbbrev));
 
-			if(defaultDesigns != null && !defaultDesigns.Processed)
+			if(defaultDesigns != null && userDesigns != null && !defaultDesigns.Processed)
 			{
 				foreach(IDesignInfo designOrig in defaultDesigns)
 				{
