@@ -23,6 +23,7 @@ namespace Tests
             Assert.Contains("WTPRUOM = " + (metric ? "cm" : "in"), added);
             Assert.Contains("WTTMUOM = " + (metric ? "°C" : "°F"), added);
             Assert.Contains("WTPRUOM = mm", Set("FieldReportWeatherSiteCondition", "WTPRUOM=mm", "WTPRCPT=2"));
+            Assert.Contains("Saved field report 100", Set("FieldReportWeatherSiteCondition", "103", "WTPRCPT=", "WTTMP="));
         }
 
         [Fact]
@@ -56,6 +57,8 @@ namespace Tests
             string cleared = Set("FieldReportPayrollTime", "106", "PRTPID=");
             Assert.Contains("Saved field report 100", cleared);
             Assert.Contains("PRCAT = O", cleared);
+            // a pay ID without a payroll record leaves the category as it is
+            Assert.DoesNotContain("PRCAT", Set("FieldReportPayrollTime", "PREMPID=E100", "PRTDATE=2024-05-06", "PRTPID=999", "PRUNITS=8"));
         }
 
         [Fact]
@@ -75,6 +78,8 @@ namespace Tests
             string changed = Set("FieldReport", "FRJOB=1002");
             Assert.Contains("Saved field report 100", changed);
             Assert.Contains("FRJOBNAME = Harbor Bridge Repair", changed);
+            // a cleared contact and a new job in one edit
+            Assert.Contains("Saved field report 100", Set("FieldReport", "FRPREP=", "FRJOB=1001"));
         }
 
         [Fact]
@@ -96,6 +101,10 @@ namespace Tests
             Assert.Contains("LFRID = 106\n  LREGHRS = 8\n  LOVTHRS = 1.5\n  LEMPL = " + Tom + " (Tom Becker)", shown);
             Assert.Contains("Replace the 1 row(s) of FieldReportLabor? Yes", Run("field-report", "prefill", _company, "106", "FieldReportLabor"));
             Assert.Contains("Nothing to prefill", Run("field-report", "prefill", _company, "100", "FieldReportLabor"));
+            // from the newer of two previous reports
+            Set("FieldReportLabor", "101", "LREGHRS=6");
+            Assert.Contains("Saved field report 109", Run("field-report", "new", _company, "1001", "-", "2024-05-08", "3"));
+            Assert.Contains("LFRID = 109\n  LREGHRS = 8\n", Run("field-report", "prefill", _company, "109", "FieldReportLabor").Replace("\r", ""));
         }
     }
 }

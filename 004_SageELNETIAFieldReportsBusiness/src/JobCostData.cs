@@ -229,7 +229,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 ArgumentValidator.ValidateNonEmptyString(strJob, "Job", typeof(JobCostData).Name);
                 ArgumentValidator.ValidateNonEmptyString(strCostCode, "CostCode", typeof(JobCostData).Name);
 
-                string qualifiedCostCode = strJob + strExtra + strCostCode;
+                string qualifiedCostCode = strJob + "|" + strExtra + "|" + strCostCode;
 
                 if (cashedCCDesc.ContainsKey(qualifiedCostCode))
                 {
@@ -259,7 +259,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 ArgumentValidator.ValidateNonEmptyString(strJob, "Job", typeof(JobCostData).Name);
                 ArgumentValidator.ValidateNonEmptyString(strCostCode, "CostCode", typeof(JobCostData).Name);
 
-                string qualifiedCostCode = strJob + strExtra + strCostCode;
+                string qualifiedCostCode = strJob + "|" + strExtra + "|" + strCostCode;
 
                 if (cashedPUIP.ContainsKey(qualifiedCostCode))
                 {
@@ -289,7 +289,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 ArgumentValidator.ValidateNonEmptyString(strJob, "Job", typeof(JobCostData).Name);
                 ArgumentValidator.ValidateNonEmptyString(strCostCode, "CostCode", typeof(JobCostData).Name);
 
-                string qualifiedCostCode = strJob + strExtra + strCostCode;
+                string qualifiedCostCode = strJob + "|" + strExtra + "|" + strCostCode;
 
                 if (cashedPUIPUOM.ContainsKey(qualifiedCostCode))
                 {
@@ -363,7 +363,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                     DataRow dr = dt.Rows[0];
                     pcVal = (double)dr[pcCol];
 
-                    string mapKey = strJob + strExtra + strCostCode + strCategory;
+                    string mapKey = strJob + "|" + strExtra + "|" + strCostCode + "|" + strCategory;
                     cashedPC.Add(mapKey, pcVal);
                 }
             }//End if installed
@@ -415,7 +415,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 ArgumentValidator.ValidateNonEmptyString(strJob, "Job", typeof(JobCostData).Name);
                 ArgumentValidator.ValidateNonEmptyString(strCostCode, "CostCode", typeof(JobCostData).Name);
                 Hashtable parms = new Hashtable();
-                string qualifiedCostCode = strJob + strExtra + strCostCode;
+                string qualifiedCostCode = strJob + "|" + strExtra + "|" + strCostCode;
                 if (!cashedCCDesc.ContainsKey(qualifiedCostCode))
                 {
                     parms.Clear();
@@ -502,7 +502,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 ArgumentValidator.ValidateNonEmptyString(strJob, "Job",
                     typeof(JobCostData).Name);
 
-                string qualifiedCostCode = strJob + strExtra + strCostCode + strCategory;
+                string qualifiedCostCode = strJob + "|" + strExtra + "|" + strCostCode + "|" + strCategory;
 
                 if (cashedPC.ContainsKey(qualifiedCostCode))
                 {

@@ -193,8 +193,6 @@ namespace Sage.Business.AOF
                 tables.Relations.Add("Parent", parent.Columns[operationSet.GetAttribute("ParentKey")], table.Columns[operationSet.GetAttribute("Key")], false);
             }
             IEnumerable<DataRow> rows = table.Select(DataBridge.BindParameters(operationSet.GetAttribute("Filter"), parameters), operationSet.GetAttribute("Sort"));
-            if (operationSet.HasAttribute("Top"))
-                rows = rows.Take(int.Parse(operationSet.GetAttribute("Top")));
             DataTable result = table.Clone();
             foreach (DataRow row in rows)
                 result.ImportRow(row);

@@ -700,10 +700,13 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
             if(Constants.FieldReport.Job == e.Column.ColumnName)
             {
                 Double jobIndex = GetJobIndexFromJobNumber(e.ProposedValue.ToString());
-                /// Loop through each DocumentContact and update the JID.
+                /// Loop through each DocumentContact that is not deleted and update the JID.
                 foreach(DataRow row in dataTable.DataSet.Tables[Constants.PJDocumentContact.TableName].Rows)
                 {
-                    row[Constants.PJDocumentContact.JobIndex] = jobIndex;
+                    if(row.RowState != DataRowState.Deleted)
+                    {
+                        row[Constants.PJDocumentContact.JobIndex] = jobIndex;
+                    }
                 }
             }
             /// or the prepared by contact.

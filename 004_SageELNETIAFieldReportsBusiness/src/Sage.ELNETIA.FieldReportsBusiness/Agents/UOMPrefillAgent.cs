@@ -1,4 +1,5 @@
 using Sage.AOF;
+using System;
 using System.Data;
 using System.Globalization;
 
@@ -34,7 +35,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
             if (e.Column.ColumnName == Constants.FieldReportWeatherSiteCondition.Precipitation)
             {
                 //check the system data type for precipitation, if it is nonzero then determine the setting for the precipitation UOM
-                if ((double)e.ProposedValue != 0)
+                if (e.ProposedValue != DBNull.Value && Convert.ToDouble(e.ProposedValue) != 0)
                 {
                     //as an existing UOM for precipitation does not exist, determine the value from the setting otherwise populate the UOM
                     if ((e.Row[Constants.FieldReportWeatherSiteCondition.PrecipitationUOM].ToString()).Length == 0)
@@ -66,7 +67,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
             if (e.Column.ColumnName == Constants.FieldReportWeatherSiteCondition.Temperature)
             {
                 //check the system data type for temperature, if it is nonzero determine the setting for the temperatur UOM
-                if ((double)e.ProposedValue != 0)
+                if (e.ProposedValue != DBNull.Value && Convert.ToDouble(e.ProposedValue) != 0)
                 {
                     //as an existing UOM for temperature does not exist, determine the value from the setting otherwise populate the UOM
                     if ((e.Row[Constants.FieldReportWeatherSiteCondition.TemperatureUOM].ToString()).Length == 0)

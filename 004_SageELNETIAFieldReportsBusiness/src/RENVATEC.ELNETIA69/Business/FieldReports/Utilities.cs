@@ -120,7 +120,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 taskSession, 
                 true);
 
-            if (lookUpDS.Tables["FieldReport"].Rows.Count == 1)
+            if (lookUpDS.Tables["FieldReport"].Rows.Count > 0)
             {
                 double previousFRID = (double)lookUpDS.Tables["FieldReport"].Rows[0]["FRID"];
                 ds = GetFieldReportDataSet(entityService, taskSession, previousFRID, "");
@@ -260,6 +260,10 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 foreach (DataRow row in customListDescriptionsWithoutSpaces.Rows)
                 {
                     sc.Add(row["Description"].ToString());
+                    if ((bool)row["Default"])
+                    {
+                        defValue = row["Description"].ToString();
+                    }
                 }
                 defItem = defValue;
             }
@@ -724,15 +728,16 @@ namespace Sage.ELNETIA.FieldReportsBusiness
             {
                 if (_suiteManager == null)
                 {
-                    _suiteManager = new SuiteManagerClass();
+                    SuiteManagerClass suiteManager = new SuiteManagerClass();
                     ELNETIASession elnetiaSession = ELNETIASessionFactory.GetELNETIASession();
                     AccountingConnectionInfo cnnInfo;
                     cnnInfo = elnetiaSession.CompanyDataFolderConnection;
                     Interop.tsGoldDataConnection.DataConnection cnn = new Interop.tsGoldDataConnection.DataConnectionClass();
                     ((Interop.tsDataConnection.IDataConnection)cnn).Connect(((ELNETIAPervasiveConnectionInfo)cnnInfo).Database);
-                    _suiteManager.DataConnection = (Interop.tsDataConnection.IDataConnection)cnn;
+                    suiteManager.DataConnection = (Interop.tsDataConnection.IDataConnection)cnn;
 
-                    _suiteManager.DeveloperID = "807568A0-5E88-4bfe-B856-C0240513767A";
+                    suiteManager.DeveloperID = "807568A0-5E88-4bfe-B856-C0240513767A";
+                    _suiteManager = suiteManager;
                 }
                 return _suiteManager;
             }

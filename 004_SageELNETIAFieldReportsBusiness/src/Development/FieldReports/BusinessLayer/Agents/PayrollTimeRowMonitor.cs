@@ -103,6 +103,12 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
 				                                                     "GetDescByPayID",
 				                                                     parameters);
 
+				// No payroll record for the pay ID: nothing to pull
+				if (payrollDescriptionDataSet.Tables[0].Rows.Count == 0)
+				{
+					return;
+				}
+
 				string pCat =
 					payrollDescriptionDataSet.Tables[0].Rows[0]["PCAT"].ToString();
 
