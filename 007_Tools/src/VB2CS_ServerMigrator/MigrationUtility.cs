@@ -310,6 +310,7 @@ namespace Sage.Business.STO.ServerMigrator
 			if (key != null)
 			{
 				computerPath = key.GetValue("Application Data Directory", string.Empty).ToString();
+				key.Close();
 			}
 			
 			if (!Sage.IO.PathUtils.IsPathUNC(computerPath))
@@ -343,15 +344,13 @@ namespace Sage.Business.STO.ServerMigrator
 					const string VB6AppDataLocation = "Application Data Directory";
 					statusFile = key.GetValue(VB6AppDataLocation, "").ToString() + statusFileName;
 				}
-				
+				key.Close();
 				
 				if (System.IO.File.Exists(statusFile))
 				{
-					System.IO.StreamReader statusWriter = new System.IO.StreamReader(statusFile, false);
-					if (statusWriter != null)
+					using (System.IO.StreamReader statusWriter = new System.IO.StreamReader(statusFile, false))
 					{
 						appPath = statusWriter.ReadLine();
-						statusWriter.Close();
 					}
 				}
 			}
@@ -380,13 +379,12 @@ namespace Sage.Business.STO.ServerMigrator
 					const string VB6AppDataLocation = "Application Data Directory";
 					statusFile = key.GetValue(VB6AppDataLocation, "").ToString() + statusFileName;
 				}
+				key.Close();
 				
-				System.IO.StreamWriter statusWriter = new System.IO.StreamWriter(statusFile, false);
-				if (statusWriter != null)
+				using (System.IO.StreamWriter statusWriter = new System.IO.StreamWriter(statusFile, false))
 				{
 					statusWriter.WriteLine(status);
 					statusWriter.Flush();
-					statusWriter.Close();
 				}
 			}
 		}

@@ -55,6 +55,7 @@ namespace Sage.Business.STO.ServerMigrator
     public ProgressUpdateEventArgs(TimeSpan processTime)
     {
       this._processTime = processTime;
+      this._step = MigrateStep.FinalStepCompleted;
     }
     #endregion
     #region Public Properties

@@ -1383,6 +1383,7 @@ namespace Sage.Business.STO.ServerMigrator
             _attachmentPathList = attachmentPathList;
             _processType = processType;
             _errorMigratingDataFolder = false;
+            _startTime = DateTime.Now;
 
             CreateDataFolderMigrationJournal();
             UpdateTotalNumDataFoldersSelected(companies);
@@ -2003,9 +2004,9 @@ namespace Sage.Business.STO.ServerMigrator
                 if (processingTime.Hours > 0)
                 {
                     AddBulletedSummaryLine(
-                        String.Format(StringsCustomerFacing.ProcessingTime_InHours,
-                            processingTime.Hours, (processingTime.Hours > 1) ? StringsCustomerFacing.Hours : StringsCustomerFacing.Hour,
-                            processingTime.Minutes, (processingTime.Minutes > 1) ? StringsCustomerFacing.Minutes : StringsCustomerFacing.Minute)
+                        String.Format(StringsCustomerFacing.ProcessingTime,
+                            processingTime.Hours, processingTime.Minutes,
+                            (processingTime.Hours > 1) ? StringsCustomerFacing.Hours : StringsCustomerFacing.Hour, (processingTime.Minutes > 1) ? StringsCustomerFacing.Minutes : StringsCustomerFacing.Minute)
                             );
 
                 }
@@ -2330,10 +2331,10 @@ namespace Sage.Business.STO.ServerMigrator
                 try
                 {
                     //Skip the user.mnu file since we are doing a custom process by only pulling in the path to the custom reports
-                    if (file.Extension != ".mnu")
+                    if (file.Extension.ToLower() != ".mnu")
                     {
                         file.CopyTo(destination, false);
-                        switch (file.Extension)
+                        switch (file.Extension.ToLower())
                         {
                             case ".crs":
                                 _crsFileCount++;
