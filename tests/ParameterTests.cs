@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using CrystalDecisions.ReportAppServer.ClientDoc;
 using Sage.Business.Reporting;
@@ -56,15 +58,29 @@ namespace Tests
         public void PresetValuesFillTheControlsAndPersistUnchanged()
         {
             Parameters parameters = Open("Flag|Boolean|Discrete|Flag|True||", "AsOf|Date|Discrete|As of||2025-01-31|",
-                "At|Time|Discrete|At|08:30:00||");
+                "At|Time|Discrete|At|08:30:00||", "Both|Boolean|Discrete|Both|True|False|", "Name|String|Discrete|Name|Acme||",
+                "Until|Time|Discrete|Until||17:45:10|");
             var form = new Form();
-            var controls = new ParameterControl[3];
-            for (int i = 0; i < 3; i++)
-                form.Controls.Add((controls[i] = parameters.GenerateParameterControl(i)).Control);
+            var controls = new ParameterControl[6];
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                for (int i = 0; i < 6; i++)
+                    form.Controls.Add((controls[i] = parameters.GenerateParameterControl(i)).Control);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
             form.Show();
             Assert.True(((CheckBox)controls[0].Control).Checked);
             Assert.Equal(new DateTime(2025, 1, 31), ((DateTimePicker)controls[1].Control).Value.Date);
             Assert.Equal("08:30:00", controls[2].Control.Text);
+            // the current value, not the default; a lone default; a 12-hour culture's time in the 24-hour mask
+            Assert.False(((CheckBox)controls[3].Control).Checked);
+            Assert.Equal("Acme", controls[4].Control.Text);
+            Assert.Equal("17:45:10", controls[5].Control.Text);
             foreach (ParameterControl pc in controls)
                 parameters.PersistParameterControl(pc);
             form.Close();
@@ -90,16 +106,23 @@ namespace Tests
         }
 
         [Fact]
-        public void TextThatDoesNotConvertRaisesReportException()
+        public void TextThatDoesNotConvertRaisesReportExceptionAndABlankRangeBoundIsOpen()
         {
-            Parameters parameters = Open("Amount|Number|Discrete|Amount|||", "Period|Date|Range|Periods|||");
+            Parameters parameters = Open("Amount|Number|Discrete|Amount|||", "Period|Number|Range|Periods|||");
             ParameterControl amount = parameters.GenerateParameterControl(0);
             amount.Control.Text = "ten";
             Assert.Throws<ReportException>(() => parameters.PersistParameterControl(amount));
-            ParameterControl period = parameters.GenerateParameterControl(1);
-            ((RangeControl)period.Control).GetStartControl().Text = "";
-            Assert.Throws<ReportException>(() => parameters.PersistParameterControl(period));
             Assert.Null(parameters.GetParameterCurrentValue(0));
+            ParameterControl period = parameters.GenerateParameterControl(1);
+            var range = (RangeControl)period.Control;
+            range.GetStartControl().Text = "";
+            range.GetEndControl().Text = "6";
+            parameters.PersistParameterControl(period);
+            object start, end;
+            parameters.GetParameterCurrentRange(1, out start, out end);
+            Assert.Equal(new object[] { null, 6.0 }, new[] { start, end });
+            range.GetEndControl().Text = "";
+            Assert.Throws<ParameterException>(() => parameters.PersistParameterControl(period));
         }
     }
 }

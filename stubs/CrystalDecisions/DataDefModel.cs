@@ -116,12 +116,6 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
             return Text(CultureInfo.InvariantCulture);
         }
 
-        /// <summary>The value's text, as the check box reads it.</summary>
-        public override string ToString()
-        {
-            return ComputeText();
-        }
-
         protected abstract string Text(IFormatProvider format);
     }
 

@@ -518,8 +518,9 @@ namespace Sage.Business.Reporting
 			else
 			{
 				RangeControl range = control.Control as RangeControl;
-				object start = ConvertTextToValue(range.GetStartControl().Text, GetParameterValueType(index));
-				object end = ConvertTextToValue(range.GetEndControl().Text, GetParameterValueType(index));
+				// A blank start or end is an open bound
+				object start = range.GetStartControl().Text.Length == 0 ? null : ConvertTextToValue(range.GetStartControl().Text, GetParameterValueType(index));
+				object end = range.GetEndControl().Text.Length == 0 ? null : ConvertTextToValue(range.GetEndControl().Text, GetParameterValueType(index));
 				SetParameterRange(index, start, end);
 			}
 		}
@@ -569,12 +570,12 @@ namespace Sage.Business.Reporting
 				if( parameter.CurrentValues.Count > 0)
 				{
 					CrystalDecisions.ReportAppServer.DataDefModel.ISCRValue value = parameter.CurrentValues[0];
-					result.Checked = Boolean.Parse(value.ToString());
+					result.Checked = Boolean.Parse(value.ComputeText());
 				}
-				if ( parameter.DefaultValues.Count > 0 )
+				else if ( parameter.DefaultValues.Count > 0 )
 				{
 					CrystalDecisions.ReportAppServer.DataDefModel.ISCRValue value = parameter.Values[0];
-					result.Checked = Boolean.Parse( value.ToString() );
+					result.Checked = Boolean.Parse( value.ComputeText() );
 				}
 			}
 
@@ -676,7 +677,7 @@ namespace Sage.Business.Reporting
                     CrystalDecisions.ReportAppServer.DataDefModel.ISCRValue value = parameter.CurrentValues[0];
                     string time = value.DisplayText(CeLocale.ceLocaleUserDefault);
                     DateTime dt = DateTime.Parse(time);
-                    control.Text = dt.ToLongTimeString();
+                    control.Text = dt.ToString("HH:mm:ss");
                 }
                 else if (parameter.DefaultValues.Count > 0)
                 {
@@ -722,6 +723,7 @@ namespace Sage.Business.Reporting
                     else if (parameter.DefaultValues.Count > 0)
                     {
                         CrystalDecisions.ReportAppServer.DataDefModel.ISCRValue value = parameter.Values[0];
+                        maskedEditControl.Text = value.DisplayText(CeLocale.ceLocaleUserDefault);
                     }
                 }
                 return maskedEditControl;
