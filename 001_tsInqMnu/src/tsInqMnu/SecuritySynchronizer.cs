@@ -448,7 +448,7 @@ namespace Sage.Business.Reporting
             }
         }
 
-        internal static void HideShowActivityCategory(String sName, DataTable dtCategories, short sTaskId, bool bShow)
+        internal static void HideShowActivityCategory(String sName, DataTable dtCategories, short iTaskId, bool bShow)
         {
             DataRow[] rows = dtCategories.Select(ActivityCategoryClass.ActivityCategoryNameColumn + "='" + sName.Replace("'", "''") + "'");
             foreach (DataRow row in rows)
@@ -456,7 +456,7 @@ namespace Sage.Business.Reporting
                 ActivityCategoryClass category = new ActivityCategoryClass();
                 category.LoadValues(row);
                 category.Displayed = bShow;
-                category.RelativeOrdering = sTaskId;
+                category.RelativeOrdering = iTaskId;
                 category.SaveValues(row);
             }
         }

@@ -43,8 +43,8 @@ namespace Sage.Business.Reporting
         public bool OpenReadClose()
         {
             bool bOpened = false;     // Main file is open
-            bool bCouldNotOpen = false;       // The file has been read
-            for (int nAttempt = 0; nAttempt < 6 && !bCouldNotOpen; nAttempt++)
+            bool bRead = false;       // The file has been read
+            for (int nAttempt = 0; nAttempt < 6 && !bRead; nAttempt++)
             {
                 try
                 {
@@ -55,7 +55,7 @@ namespace Sage.Business.Reporting
                     }
 
                     Read();
-                    bCouldNotOpen = true;
+                    bRead = true;
                 }
                 catch (IOException e)
                 {
@@ -78,7 +78,7 @@ namespace Sage.Business.Reporting
             if (bOpened)
                 Close();
 
-            return bCouldNotOpen;
+            return bRead;
         }
 
         /// <summary>
