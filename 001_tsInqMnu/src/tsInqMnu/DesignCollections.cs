@@ -141,8 +141,7 @@ namespace Sage.Business.Reporting
 
 			for (int i=0; i < mnuFile.Reports.Length; i++)
 			{
-				report_dir_def rpt = mnuFile.Reports[i];
-				_designs.Add(new MnuDesignInfo(rpt));
+				_designs.Add(new MnuDesignInfo(mnuFile.Reports[i]));
 			}
 		}
 
@@ -193,8 +192,7 @@ namespace Sage.Business.Reporting
 
 			for (int i=0; i < inqFile.Designs.Length; i++)
 			{
-				design_dir_def inq = inqFile.Designs[i];
-				_designs.Add(new InqDesignInfo(inq));
+				_designs.Add(new InqDesignInfo(inqFile.Designs[i]));
 			}
 		}
 

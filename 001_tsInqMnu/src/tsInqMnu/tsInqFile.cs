@@ -115,8 +115,7 @@ namespace Sage.Business.Reporting
 
             for (int i = 0; i < m_hdr.num_designs; i++)
             {
-                design_dir_def ddef = new design_dir_def(file.ReadBytes(design_dir_def.ByteSize));
-                m_designs[i] = ddef;
+                m_designs[i] = new design_dir_def(file.ReadBytes(design_dir_def.ByteSize));
             }
 
             file.Close();

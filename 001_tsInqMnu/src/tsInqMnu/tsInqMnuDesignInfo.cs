@@ -27,8 +27,7 @@ namespace Sage.Business.Reporting
 		{
 			get
 			{
-				string title = new string(_design.title).Trim();
-				return title;
+				return new string(_design.title).Trim();
 			}
 		}
 
@@ -39,8 +38,7 @@ namespace Sage.Business.Reporting
 		{
 			get
 			{
-				string submenu = new string(_design.sub_menu).Trim();
-				return submenu;
+				return new string(_design.sub_menu).Trim();
 			}
 		}
 
@@ -131,8 +129,7 @@ namespace Sage.Business.Reporting
 		{
 			get
 			{
-				string path = new string(_report.path_name).Trim();
-				return path;
+				return new string(_report.path_name).Trim();
 			}
 		}
 

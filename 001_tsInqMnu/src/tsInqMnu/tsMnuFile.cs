@@ -86,7 +86,7 @@ namespace Sage.Business.Reporting
 		{
 			
 			// set up a binary reader
-			BinaryReader br = new BinaryReader((Stream)m_fs);
+			BinaryReader br = new BinaryReader(m_fs);
 
 			// read 'header' of file - must be lengthof(hdr_def), from the start on a retry
 			br.BaseStream.Seek(0,SeekOrigin.Begin);
@@ -105,8 +105,7 @@ namespace Sage.Business.Reporting
 			// read in the menu & report directories
 			for (int j = 0; j < m_hdr.num_designs; j++)
 			{
-				report_dir_def rpt= new report_dir_def(br.ReadBytes(report_dir_def.ByteSize));
-				m_rpts[j] = rpt;
+				m_rpts[j] = new report_dir_def(br.ReadBytes(report_dir_def.ByteSize));
 			}
 			br.Close();
 		}

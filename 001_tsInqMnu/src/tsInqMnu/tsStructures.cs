@@ -130,9 +130,7 @@ namespace Sage.Business.Reporting
 
         public byte[] ToByteArray()
         {
-            byte[] foo = new byte[ByteSize];
-
-            return foo;
+            return new byte[ByteSize];
         }
     }
 }
