@@ -39,8 +39,8 @@ namespace Sage.Business.Reporting
 
         private void WriteInt(byte[] data, int offset, int value)
         {
-            byte[] temp = BitConverter.GetBytes(value);
-            System.Buffer.BlockCopy(temp, 0, data, offset, temp.Length);
+            byte[] bytes = BitConverter.GetBytes(value);
+            System.Buffer.BlockCopy(bytes, 0, data, offset, bytes.Length);
         }
     }
 
