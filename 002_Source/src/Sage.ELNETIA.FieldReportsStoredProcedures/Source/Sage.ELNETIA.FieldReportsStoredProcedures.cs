@@ -18,21 +18,21 @@ namespace Sage.ELNETIA.FieldReportsData
 			if(dbconnection == null) throw new StoredProcedureException("Bad Connection");
 
 			DataSet dataSet = new DataSet();
-			StringCollection pumaColumns = new StringCollection();
-			pumaColumns.Add("FRID");
-			pumaColumns.Add("FRJOB");
-			pumaColumns.Add("FRFIN");
-			pumaColumns.Add("FRDESC");
-			pumaColumns.Add("FRDATE");
-			pumaColumns.Add("FRTYPE");
-			pumaColumns.Add("FRNUM");
-			pumaColumns.Add("FRLOG");
-			pumaColumns.Add("FRCRBY");
-			pumaColumns.Add("FRCRDTE");
-			pumaColumns.Add("FRCRTME");
-			pumaColumns.Add("FRSTMP");
-			pumaColumns.Add("FRDSTMP");
-			pumaColumns.Add("FRTSTMP");
+			StringCollection columns = new StringCollection();
+			columns.Add("FRID");
+			columns.Add("FRJOB");
+			columns.Add("FRFIN");
+			columns.Add("FRDESC");
+			columns.Add("FRDATE");
+			columns.Add("FRTYPE");
+			columns.Add("FRNUM");
+			columns.Add("FRLOG");
+			columns.Add("FRCRBY");
+			columns.Add("FRCRDTE");
+			columns.Add("FRCRTME");
+			columns.Add("FRSTMP");
+			columns.Add("FRDSTMP");
+			columns.Add("FRTSTMP");
 			Hashtable whereParams = new Hashtable();
 			whereParams.Add("__paramJob", __paramJob);
 			whereParams.Add("__paramReportType", __paramReportType);
@@ -49,7 +49,7 @@ namespace Sage.ELNETIA.FieldReportsData
 				" FRTYPE = __paramReportType " +
 				"  AND  " +
 				" FRDATE = __paramReportDate ",
-				whereParams, databaseMappings, pumaColumns, joins,
+				whereParams, databaseMappings, columns, joins,
 				LockAction.None, "");
 
 			dataSet.Tables.Add(scanResult);
@@ -71,21 +71,21 @@ namespace Sage.ELNETIA.FieldReportsData
 			if(dbconnection == null) throw new StoredProcedureException("Bad Connection");
 
 			DataSet dataSet = new DataSet();
-			StringCollection pumaColumns = new StringCollection();
-			pumaColumns.Add("FRID");
-			pumaColumns.Add("FRJOB");
-			pumaColumns.Add("FRFIN");
-			pumaColumns.Add("FRDESC");
-			pumaColumns.Add("FRDATE");
-			pumaColumns.Add("FRTYPE");
-			pumaColumns.Add("FRNUM");
-			pumaColumns.Add("FRLOG");
-			pumaColumns.Add("FRCRBY");
-			pumaColumns.Add("FRCRDTE");
-			pumaColumns.Add("FRCRTME");
-			pumaColumns.Add("FRSTMP");
-			pumaColumns.Add("FRDSTMP");
-			pumaColumns.Add("FRTSTMP");
+			StringCollection columns = new StringCollection();
+			columns.Add("FRID");
+			columns.Add("FRJOB");
+			columns.Add("FRFIN");
+			columns.Add("FRDESC");
+			columns.Add("FRDATE");
+			columns.Add("FRTYPE");
+			columns.Add("FRNUM");
+			columns.Add("FRLOG");
+			columns.Add("FRCRBY");
+			columns.Add("FRCRDTE");
+			columns.Add("FRCRTME");
+			columns.Add("FRSTMP");
+			columns.Add("FRDSTMP");
+			columns.Add("FRTSTMP");
 			Hashtable whereParams = new Hashtable();
 			whereParams.Add("__paramJob", __paramJob);
 			whereParams.Add("__paramReportType", __paramReportType);
@@ -105,7 +105,7 @@ namespace Sage.ELNETIA.FieldReportsData
 				" FRDATE = __paramReportDate " +
 				"  AND  " +
 				" FRNUM = __paramReportNumber ",
-				whereParams, databaseMappings, pumaColumns, joins,
+				whereParams, databaseMappings, columns, joins,
 				LockAction.None, "");
 
 			dataSet.Tables.Add(scanResult);
@@ -127,21 +127,21 @@ namespace Sage.ELNETIA.FieldReportsData
 			if(dbconnection == null) throw new StoredProcedureException("Bad Connection");
 
 			DataSet dataSet = new DataSet();
-			StringCollection pumaColumns = new StringCollection();
-			pumaColumns.Add("FRID");
-			pumaColumns.Add("FRJOB");
-			pumaColumns.Add("FRFIN");
-			pumaColumns.Add("FRDESC");
-			pumaColumns.Add("FRDATE");
-			pumaColumns.Add("FRTYPE");
-			pumaColumns.Add("FRNUM");
-			pumaColumns.Add("FRLOG");
-			pumaColumns.Add("FRCRBY");
-			pumaColumns.Add("FRCRDTE");
-			pumaColumns.Add("FRCRTME");
-			pumaColumns.Add("FRSTMP");
-			pumaColumns.Add("FRDSTMP");
-			pumaColumns.Add("FRTSTMP");
+			StringCollection columns = new StringCollection();
+			columns.Add("FRID");
+			columns.Add("FRJOB");
+			columns.Add("FRFIN");
+			columns.Add("FRDESC");
+			columns.Add("FRDATE");
+			columns.Add("FRTYPE");
+			columns.Add("FRNUM");
+			columns.Add("FRLOG");
+			columns.Add("FRCRBY");
+			columns.Add("FRCRDTE");
+			columns.Add("FRCRTME");
+			columns.Add("FRSTMP");
+			columns.Add("FRDSTMP");
+			columns.Add("FRTSTMP");
 			Hashtable whereParams = new Hashtable();
 			whereParams.Add("__paramReportDate", __paramReportDate);
 			whereParams.Add("__paramWhereClause", __paramWhereClause);
@@ -152,7 +152,7 @@ namespace Sage.ELNETIA.FieldReportsData
 			scanResult = dbconnection.ExecuteScan(
 				"PJF_FIELDREPORTS_FIELD_REPORT",
 				" FRDATE = __paramReportDate ",
-				whereParams, databaseMappings, pumaColumns, joins,
+				whereParams, databaseMappings, columns, joins,
 				LockAction.None, "");
 
 			dataSet.Tables.Add(scanResult);
@@ -174,21 +174,21 @@ namespace Sage.ELNETIA.FieldReportsData
 			if(dbconnection == null) throw new StoredProcedureException("Bad Connection");
 
 			DataSet dataSet = new DataSet();
-			StringCollection pumaColumns = new StringCollection();
-			pumaColumns.Add("FRID");
-			pumaColumns.Add("FRJOB");
-			pumaColumns.Add("FRFIN");
-			pumaColumns.Add("FRDESC");
-			pumaColumns.Add("FRDATE");
-			pumaColumns.Add("FRTYPE");
-			pumaColumns.Add("FRNUM");
-			pumaColumns.Add("FRLOG");
-			pumaColumns.Add("FRCRBY");
-			pumaColumns.Add("FRCRDTE");
-			pumaColumns.Add("FRCRTME");
-			pumaColumns.Add("FRSTMP");
-			pumaColumns.Add("FRDSTMP");
-			pumaColumns.Add("FRTSTMP");
+			StringCollection columns = new StringCollection();
+			columns.Add("FRID");
+			columns.Add("FRJOB");
+			columns.Add("FRFIN");
+			columns.Add("FRDESC");
+			columns.Add("FRDATE");
+			columns.Add("FRTYPE");
+			columns.Add("FRNUM");
+			columns.Add("FRLOG");
+			columns.Add("FRCRBY");
+			columns.Add("FRCRDTE");
+			columns.Add("FRCRTME");
+			columns.Add("FRSTMP");
+			columns.Add("FRDSTMP");
+			columns.Add("FRTSTMP");
 			Hashtable whereParams = new Hashtable();
 			whereParams.Add("__paramReportNumber", __paramReportNumber);
 			whereParams.Add("__paramWhereClause", __paramWhereClause);
@@ -199,7 +199,7 @@ namespace Sage.ELNETIA.FieldReportsData
 			scanResult = dbconnection.ExecuteScan(
 				"PJF_FIELDREPORTS_FIELD_REPORT",
 				" FRNUM = __paramReportNumber ",
-				whereParams, databaseMappings, pumaColumns, joins,
+				whereParams, databaseMappings, columns, joins,
 				LockAction.None, "");
 
 			dataSet.Tables.Add(scanResult);
@@ -221,21 +221,21 @@ namespace Sage.ELNETIA.FieldReportsData
 			if(dbconnection == null) throw new StoredProcedureException("Bad Connection");
 
 			DataSet dataSet = new DataSet();
-			StringCollection pumaColumns = new StringCollection();
-			pumaColumns.Add("FRID");
-			pumaColumns.Add("FRJOB");
-			pumaColumns.Add("FRFIN");
-			pumaColumns.Add("FRDESC");
-			pumaColumns.Add("FRDATE");
-			pumaColumns.Add("FRTYPE");
-			pumaColumns.Add("FRNUM");
-			pumaColumns.Add("FRLOG");
-			pumaColumns.Add("FRCRBY");
-			pumaColumns.Add("FRCRDTE");
-			pumaColumns.Add("FRCRTME");
-			pumaColumns.Add("FRSTMP");
-			pumaColumns.Add("FRDSTMP");
-			pumaColumns.Add("FRTSTMP");
+			StringCollection columns = new StringCollection();
+			columns.Add("FRID");
+			columns.Add("FRJOB");
+			columns.Add("FRFIN");
+			columns.Add("FRDESC");
+			columns.Add("FRDATE");
+			columns.Add("FRTYPE");
+			columns.Add("FRNUM");
+			columns.Add("FRLOG");
+			columns.Add("FRCRBY");
+			columns.Add("FRCRDTE");
+			columns.Add("FRCRTME");
+			columns.Add("FRSTMP");
+			columns.Add("FRDSTMP");
+			columns.Add("FRTSTMP");
 			Hashtable whereParams = new Hashtable();
 			whereParams.Add("__paramReportType", __paramReportType);
 			whereParams.Add("__paramWhereClause", __paramWhereClause);
@@ -246,7 +246,7 @@ namespace Sage.ELNETIA.FieldReportsData
 			scanResult = dbconnection.ExecuteScan(
 				"PJF_FIELDREPORTS_FIELD_REPORT",
 				" FRTYPE = __paramReportType ",
-				whereParams, databaseMappings, pumaColumns, joins,
+				whereParams, databaseMappings, columns, joins,
 				LockAction.None, "");
 
 			dataSet.Tables.Add(scanResult);
@@ -268,21 +268,21 @@ namespace Sage.ELNETIA.FieldReportsData
 			if(dbconnection == null) throw new StoredProcedureException("Bad Connection");
 
 			DataSet dataSet = new DataSet();
-			StringCollection pumaColumns = new StringCollection();
-			pumaColumns.Add("FRID");
-			pumaColumns.Add("FRJOB");
-			pumaColumns.Add("FRFIN");
-			pumaColumns.Add("FRDESC");
-			pumaColumns.Add("FRDATE");
-			pumaColumns.Add("FRTYPE");
-			pumaColumns.Add("FRNUM");
-			pumaColumns.Add("FRLOG");
-			pumaColumns.Add("FRCRBY");
-			pumaColumns.Add("FRCRDTE");
-			pumaColumns.Add("FRCRTME");
-			pumaColumns.Add("FRSTMP");
-			pumaColumns.Add("FRDSTMP");
-			pumaColumns.Add("FRTSTMP");
+			StringCollection columns = new StringCollection();
+			columns.Add("FRID");
+			columns.Add("FRJOB");
+			columns.Add("FRFIN");
+			columns.Add("FRDESC");
+			columns.Add("FRDATE");
+			columns.Add("FRTYPE");
+			columns.Add("FRNUM");
+			columns.Add("FRLOG");
+			columns.Add("FRCRBY");
+			columns.Add("FRCRDTE");
+			columns.Add("FRCRTME");
+			columns.Add("FRSTMP");
+			columns.Add("FRDSTMP");
+			columns.Add("FRTSTMP");
 			Hashtable whereParams = new Hashtable();
 			whereParams.Add("__paramJob", __paramJob);
 			whereParams.Add("__paramReportType", __paramReportType);
@@ -302,7 +302,7 @@ namespace Sage.ELNETIA.FieldReportsData
 				" FRDATE = __paramReportDate " +
 				"  AND  " +
 				" FRID = __paramFieldReportId ",
-				whereParams, databaseMappings, pumaColumns, joins,
+				whereParams, databaseMappings, columns, joins,
 				LockAction.None, "");
 
 			dataSet.Tables.Add(scanResult);
