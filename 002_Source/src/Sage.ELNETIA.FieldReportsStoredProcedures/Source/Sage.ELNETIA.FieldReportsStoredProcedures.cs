@@ -41,8 +41,7 @@ namespace Sage.ELNETIA.FieldReportsData
 			Hashtable databaseMappings = new Hashtable();
 			Hashtable joins = new Hashtable();
 			recordsaffected=0;
-			DataTable scanResult = null;
-			scanResult = dbconnection.ExecuteScan(
+			DataTable scanResult = dbconnection.ExecuteScan(
 				"PJF_FIELDREPORTS_FIELD_REPORT",
 				" FRJOB = __paramJob " +
 				"  AND  " +
@@ -95,8 +94,7 @@ namespace Sage.ELNETIA.FieldReportsData
 			Hashtable databaseMappings = new Hashtable();
 			Hashtable joins = new Hashtable();
 			recordsaffected=0;
-			DataTable scanResult = null;
-			scanResult = dbconnection.ExecuteScan(
+			DataTable scanResult = dbconnection.ExecuteScan(
 				"PJF_FIELDREPORTS_FIELD_REPORT",
 				" FRJOB = __paramJob " +
 				"  AND  " +
@@ -148,8 +146,7 @@ namespace Sage.ELNETIA.FieldReportsData
 			Hashtable databaseMappings = new Hashtable();
 			Hashtable joins = new Hashtable();
 			recordsaffected=0;
-			DataTable scanResult = null;
-			scanResult = dbconnection.ExecuteScan(
+			DataTable scanResult = dbconnection.ExecuteScan(
 				"PJF_FIELDREPORTS_FIELD_REPORT",
 				" FRDATE = __paramReportDate ",
 				whereParams, databaseMappings, columns, joins,
@@ -195,8 +192,7 @@ namespace Sage.ELNETIA.FieldReportsData
 			Hashtable databaseMappings = new Hashtable();
 			Hashtable joins = new Hashtable();
 			recordsaffected=0;
-			DataTable scanResult = null;
-			scanResult = dbconnection.ExecuteScan(
+			DataTable scanResult = dbconnection.ExecuteScan(
 				"PJF_FIELDREPORTS_FIELD_REPORT",
 				" FRNUM = __paramReportNumber ",
 				whereParams, databaseMappings, columns, joins,
@@ -242,8 +238,7 @@ namespace Sage.ELNETIA.FieldReportsData
 			Hashtable databaseMappings = new Hashtable();
 			Hashtable joins = new Hashtable();
 			recordsaffected=0;
-			DataTable scanResult = null;
-			scanResult = dbconnection.ExecuteScan(
+			DataTable scanResult = dbconnection.ExecuteScan(
 				"PJF_FIELDREPORTS_FIELD_REPORT",
 				" FRTYPE = __paramReportType ",
 				whereParams, databaseMappings, columns, joins,
@@ -292,8 +287,7 @@ namespace Sage.ELNETIA.FieldReportsData
 			Hashtable databaseMappings = new Hashtable();
 			Hashtable joins = new Hashtable();
 			recordsaffected=0;
-			DataTable scanResult = null;
-			scanResult = dbconnection.ExecuteScan(
+			DataTable scanResult = dbconnection.ExecuteScan(
 				"PJF_FIELDREPORTS_FIELD_REPORT",
 				" FRJOB = __paramJob " +
 				"  AND  " +
