@@ -50,9 +50,7 @@ namespace Sage.ELNETIA.FieldReportsData
 		/// <returns>string</returns>
 		public string Command(string commandName)
 		{
-			string command = ""; 
-
-			return command;
+			return "";
 		}
 
 	}
