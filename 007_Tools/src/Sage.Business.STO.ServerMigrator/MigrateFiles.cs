@@ -583,7 +583,7 @@ namespace Sage.Business.STO.ServerMigrator
         }
 
 
-        private string GetSelmevikDataFileListForDataFolder(string dataFolder)
+        private string GetTimberlineDataFileListForDataFolder(string dataFolder)
         {
             // Combine all the data files into a single string concatenated by the "|" character.
             // Each item will be the path of the .dat file.
@@ -630,7 +630,7 @@ namespace Sage.Business.STO.ServerMigrator
 
         private void AddAttachmentPathsForDataFolder(string dataFolder)
         {
-            string timberlineDataFiles = GetSelmevikDataFileListForDataFolder(dataFolder);
+            string timberlineDataFiles = GetTimberlineDataFileListForDataFolder(dataFolder);
 
             if (timberlineDataFiles.Length > 0)
             {
@@ -1895,7 +1895,7 @@ namespace Sage.Business.STO.ServerMigrator
                     passValues.Add(destDirectory);              // Pass data path.
                     passValues.Add(string.Empty);               // Pass empty string = original data folder - no permission overrides.
                     passValues.Add(string.Empty);               // Pass empty string = all IDs in the .DAT files will support this "permission"
-                    string dataFileList = GetSelmevikDataFileListForDataFolder(destDirectory);
+                    string dataFileList = GetTimberlineDataFileListForDataFolder(destDirectory);
                     passValues.Add(dataFileList);
                     passValues.Add(_oldAttachmentPathsCopied);
                     passValues.Add(_newAttachmentPathsCopied);
