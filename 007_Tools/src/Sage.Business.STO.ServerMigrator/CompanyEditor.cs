@@ -158,7 +158,7 @@ namespace Sage.Business.STO.ServerMigrator
         private static string NormalizeThePath(string dataFolderPath)
         {
             dataFolderPath = dataFolderPath.Trim();
-            dataFolderPath = dataFolderPath.TrimEnd((char)System.IO.Path.DirectorySeparatorChar);
+            dataFolderPath = dataFolderPath.TrimEnd(System.IO.Path.DirectorySeparatorChar);
 
             return String.Format("{0}" + System.IO.Path.DirectorySeparatorChar, dataFolderPath);
         }

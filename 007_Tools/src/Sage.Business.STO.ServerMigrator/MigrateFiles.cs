@@ -918,7 +918,7 @@ namespace Sage.Business.STO.ServerMigrator
         {
             try
             {
-                UpdateProgress(_currentMigrateStep, (int)_currentGlobalFile, (int)_globalFilesCount, span);
+                UpdateProgress(_currentMigrateStep, _currentGlobalFile, _globalFilesCount, span);
 
                 // GLobal files do not normally exist in the dest directory, so we do a quicker copy using no 'overwite' flag.  
                 // We are wrapping this in a try... catch that catches potential duplicates already existing from an earlier go of the program.
@@ -963,7 +963,7 @@ namespace Sage.Business.STO.ServerMigrator
             _globalFiles.AddLine(_indent5String + "cpl.xsr");
             _successCount++;
 
-            UpdateProgress(_currentMigrateStep, (int)_currentGlobalFile, (int)_globalFilesCount, span);
+            UpdateProgress(_currentMigrateStep, _currentGlobalFile, _globalFilesCount, span);
         }
 
 
@@ -1022,7 +1022,7 @@ namespace Sage.Business.STO.ServerMigrator
 
                 foreach (SecurableTask currentTask in list)
                 {
-                    UpgradeTaskSecurity(currentTask, currentTaskIndex, (int)totalSuccessCount, span);
+                    UpgradeTaskSecurity(currentTask, currentTaskIndex, totalSuccessCount, span);
                     currentTaskIndex++;
                 }
             }
@@ -1127,19 +1127,19 @@ namespace Sage.Business.STO.ServerMigrator
 
             _formattingService = new FormattingService();
 
-            _moveSummary = new SectionWithLines((IFormattingService)_formattingService);
-            _dictionaryFiles = new SectionWithLines((IFormattingService)_formattingService);
-            _customFields = new SectionWithLines((IFormattingService)_formattingService);
-            _formulaFiles = new SectionWithLines((IFormattingService)_formattingService);
-            _inquiryFiles = new SectionWithLines((IFormattingService)_formattingService);
-            _reportFiles = new SectionWithLines((IFormattingService)_formattingService);
-            _reportMenuFiles = new SectionWithLines((IFormattingService)_formattingService);
-            _customReportFiles = new SectionWithLines((IFormattingService)_formattingService);
-            _fixUpReportMenus = new SectionWithLines((IFormattingService)_formattingService);
-            _globalFiles = new SectionWithLines((IFormattingService)_formattingService);
-            _upgradeTaskSecurity = new SectionWithLines((IFormattingService)_formattingService);
-            _synchronizeReportsSecurity = new SectionWithLines((IFormattingService)_formattingService);
-            _synchronizeInquiriesSecurity = new SectionWithLines((IFormattingService)_formattingService);
+            _moveSummary = new SectionWithLines(_formattingService);
+            _dictionaryFiles = new SectionWithLines(_formattingService);
+            _customFields = new SectionWithLines(_formattingService);
+            _formulaFiles = new SectionWithLines(_formattingService);
+            _inquiryFiles = new SectionWithLines(_formattingService);
+            _reportFiles = new SectionWithLines(_formattingService);
+            _reportMenuFiles = new SectionWithLines(_formattingService);
+            _customReportFiles = new SectionWithLines(_formattingService);
+            _fixUpReportMenus = new SectionWithLines(_formattingService);
+            _globalFiles = new SectionWithLines(_formattingService);
+            _upgradeTaskSecurity = new SectionWithLines(_formattingService);
+            _synchronizeReportsSecurity = new SectionWithLines(_formattingService);
+            _synchronizeInquiriesSecurity = new SectionWithLines(_formattingService);
         }
 
 
@@ -1152,8 +1152,8 @@ namespace Sage.Business.STO.ServerMigrator
                 AddBulletedSummaryLine(string.Format(StringsCustomerFacing.No_Files, fileType));
             }
 
-            string singularFile = FormattingService.ModifyString(StringsCustomerFacing.File, (FormattingService.Modifier)FormattingService.Modifier.CapitalizeFirstLetter);
-            string pluralFile = FormattingService.ModifyString(StringsCustomerFacing.File, (FormattingService.Modifier)FormattingService.Modifier.Pluralize);
+            string singularFile = FormattingService.ModifyString(StringsCustomerFacing.File, FormattingService.Modifier.CapitalizeFirstLetter);
+            string pluralFile = FormattingService.ModifyString(StringsCustomerFacing.File, FormattingService.Modifier.Pluralize);
 
             if (_successCount > 0)
             {
@@ -1180,8 +1180,8 @@ namespace Sage.Business.STO.ServerMigrator
                 AddBulletedSummaryLine(StringsCustomerFacing.No_TaskSecurities);
             }
 
-            string singularTaskSecurity = FormattingService.ModifyString(StringsCustomerFacing.TaskSecurity, (FormattingService.Modifier)FormattingService.Modifier.CapitalizeFirstLetter);
-            string pluralTaskSecurity = FormattingService.ModifyString(StringsCustomerFacing.TaskSecurity, (FormattingService.Modifier)FormattingService.Modifier.Pluralize);
+            string singularTaskSecurity = FormattingService.ModifyString(StringsCustomerFacing.TaskSecurity, FormattingService.Modifier.CapitalizeFirstLetter);
+            string pluralTaskSecurity = FormattingService.ModifyString(StringsCustomerFacing.TaskSecurity, FormattingService.Modifier.Pluralize);
 
             if (_successCount > 0)
             {
@@ -1241,8 +1241,8 @@ namespace Sage.Business.STO.ServerMigrator
             }
             else
             {
-                string singularFile = FormattingService.ModifyString(StringsCustomerFacing.File, (FormattingService.Modifier)FormattingService.Modifier.CapitalizeFirstLetter);
-                string pluralFile = FormattingService.ModifyString(StringsCustomerFacing.File, (FormattingService.Modifier)FormattingService.Modifier.Pluralize);
+                string singularFile = FormattingService.ModifyString(StringsCustomerFacing.File, FormattingService.Modifier.CapitalizeFirstLetter);
+                string pluralFile = FormattingService.ModifyString(StringsCustomerFacing.File, FormattingService.Modifier.Pluralize);
 
                 int totalFilesCopied = _crsFileCount + _rptFileCount;
                 fileString = string.Format(StringsCustomerFacing.Files_SuccessMessage, totalFilesCopied, StringsCustomerFacing.ReportDesign, (totalFilesCopied == 1) ? singularFile : pluralFile);
@@ -1267,8 +1267,8 @@ namespace Sage.Business.STO.ServerMigrator
                 AddBulletedSummaryLine(StringsCustomerFacing.No_CustomReports);
             }
 
-            string singularReport = FormattingService.ModifyString(StringsCustomerFacing.Report, (FormattingService.Modifier)FormattingService.Modifier.CapitalizeFirstLetter);
-            string pluralReport = FormattingService.ModifyString(StringsCustomerFacing.Report, (FormattingService.Modifier)FormattingService.Modifier.Pluralize);
+            string singularReport = FormattingService.ModifyString(StringsCustomerFacing.Report, FormattingService.Modifier.CapitalizeFirstLetter);
+            string pluralReport = FormattingService.ModifyString(StringsCustomerFacing.Report, FormattingService.Modifier.Pluralize);
 
             if (_overallCustomReportSuccessCount > 0)
             {
@@ -1617,7 +1617,7 @@ namespace Sage.Business.STO.ServerMigrator
 
             TimeSpan span = new TimeSpan(0);
             string singularFile = StringsCustomerFacing.Macro;
-            string pluralFile = FormattingService.ModifyString(StringsCustomerFacing.Macro, (FormattingService.Modifier)FormattingService.Modifier.Pluralize);
+            string pluralFile = FormattingService.ModifyString(StringsCustomerFacing.Macro, FormattingService.Modifier.Pluralize);
             string macroOrMacros = (_countNumFiles == 1) ? singularFile : pluralFile;    // plural
 
             _currentDataFolderJournalSection.AddLine(macroOrMacros + ":");
@@ -1651,8 +1651,8 @@ namespace Sage.Business.STO.ServerMigrator
                 }
             }
 
-            string singularMacro = FormattingService.ModifyString(singularFile, (FormattingService.Modifier)FormattingService.Modifier.CapitalizeFirstLetter);
-            string pluralMacro = FormattingService.ModifyString(pluralFile, (FormattingService.Modifier)FormattingService.Modifier.CapitalizeFirstLetter);
+            string singularMacro = FormattingService.ModifyString(singularFile, FormattingService.Modifier.CapitalizeFirstLetter);
+            string pluralMacro = FormattingService.ModifyString(pluralFile, FormattingService.Modifier.CapitalizeFirstLetter);
             _currentDataFolderJournalSection.AddLine(string.Format(StringsCustomerFacing.Macros_Updated, _countNumFiles, (_countNumFiles == 1) ? singularMacro : pluralMacro));
         }
 
@@ -1924,18 +1924,18 @@ namespace Sage.Business.STO.ServerMigrator
 
             if (_journal.CriteriaDescription != string.Empty)
             {
-                ISectionWithLines section = new SectionWithLines((IFormattingService)_formattingService);
+                ISectionWithLines section = new SectionWithLines(_formattingService);
                 section.AddLine(_journal.CriteriaDescription);
                 section.AddBlankLine();
                 service.AddSection((ISection)section);
             }
 
-            ISectionWithLines summarySection = new SectionWithLines((IFormattingService)_formattingService);
+            ISectionWithLines summarySection = new SectionWithLines(_formattingService);
             AddJournalSection(summarySection, StringsCustomerFacing.SummarySection, string.Empty, service, true, true); // Add the heading, even without a summary.
             _moveSummary.AddBlankLine();
             service.AddSection((ISection)_moveSummary);
 
-            ISectionWithLines summaryDetailSection = new SectionWithLines((IFormattingService)_formattingService);
+            ISectionWithLines summaryDetailSection = new SectionWithLines(_formattingService);
             AddJournalSection(summaryDetailSection, StringsCustomerFacing.DetailSection, string.Empty, service, true, true); // Add the heading, even without any details.
 
             foreach (DataMigrationJournalSection dataFolderSection in _dataFolderJournalSections)
@@ -1954,7 +1954,7 @@ namespace Sage.Business.STO.ServerMigrator
 
             public DataMigrationJournalSection(FormattingService formattingService)
             {
-                this._section = new SectionWithLines((IFormattingService)formattingService);
+                this._section = new SectionWithLines(formattingService);
             }
 
             public ISectionWithLines SectionWithLines
@@ -1990,8 +1990,8 @@ namespace Sage.Business.STO.ServerMigrator
 
             if (_journal != null)
             {
-                string singularStep = FormattingService.ModifyString(StringsCustomerFacing.Step, (FormattingService.Modifier)FormattingService.Modifier.CapitalizeFirstLetter);
-                string pluralStep = FormattingService.ModifyString(StringsCustomerFacing.Step, (FormattingService.Modifier)FormattingService.Modifier.Pluralize);
+                string singularStep = FormattingService.ModifyString(StringsCustomerFacing.Step, FormattingService.Modifier.CapitalizeFirstLetter);
+                string pluralStep = FormattingService.ModifyString(StringsCustomerFacing.Step, FormattingService.Modifier.Pluralize);
 
                 if (exceptionOccurred)
                 {
@@ -2087,7 +2087,7 @@ namespace Sage.Business.STO.ServerMigrator
 
             if (_journal.CriteriaDescription != string.Empty)
             {
-                ISectionWithLines section = new SectionWithLines((IFormattingService)_formattingService);
+                ISectionWithLines section = new SectionWithLines(_formattingService);
                 section.AddLine(_journal.CriteriaDescription);
                 section.AddBlankLine();
                 service.AddSection((ISection)section);
@@ -2129,7 +2129,7 @@ namespace Sage.Business.STO.ServerMigrator
             JournalStringFormat titleFormat = new JournalStringFormat();
             titleFormat.Bold = true;
 
-            ISectionWithColumns section = new SectionWithColumns((IFormattingService)_formattingService);
+            ISectionWithColumns section = new SectionWithColumns(_formattingService);
             section.AddColumn("title", 65f);
             section.AddColumn("date", 35f);
 
@@ -2148,7 +2148,7 @@ namespace Sage.Business.STO.ServerMigrator
 
         private void AddJournalFooter(JournalService service)
         {
-            ISectionWithLines section = new SectionWithLines((IFormattingService)_formattingService);
+            ISectionWithLines section = new SectionWithLines(_formattingService);
 
             StringFormat format = new StringFormat();
             JournalStringFormat stringFormat = new JournalStringFormat(format, false, false, false);
@@ -2194,7 +2194,7 @@ namespace Sage.Business.STO.ServerMigrator
         {
             _journal = new Journal(_journalFilePath, StringsCustomerFacing.MigrateServerData_JournalTitle);
             _formattingService = new FormattingService();
-            _moveSummary = new SectionWithLines((IFormattingService)_formattingService);
+            _moveSummary = new SectionWithLines(_formattingService);
             _dataFolderJournalSections = new List<DataMigrationJournalSection>();
         }
 
