@@ -77,7 +77,7 @@ namespace Sage.Business.STO.ServerMigrator
         /// <summary>
         /// Controls table in company list on path update form
         /// </summary>
-        private DataTable _dvCompanyTable;
+        private DataTable _companyTable;
 
 
         /// <summary>
@@ -88,9 +88,9 @@ namespace Sage.Business.STO.ServerMigrator
             DataTable dtCompanyRoles = GetCompanyRoles();
             DataView dvCompanyRoles = new DataView(dtCompanyRoles);
 
-            _dvCompanyTable = new DataTable();
-            _dvCompanyTable.Columns.Add(Constants.CompanyEditorCompanyPathColumnName);
-            _dvCompanyTable.Columns.Add(Constants.CompanyEditorCompanyIdColumnName);
+            _companyTable = new DataTable();
+            _companyTable.Columns.Add(Constants.CompanyEditorCompanyPathColumnName);
+            _companyTable.Columns.Add(Constants.CompanyEditorCompanyIdColumnName);
 
             CompanyManagementService cms = new CompanyManagementService();
             foreach (DataRow row in dvCompanyRoles.Table.Rows)
@@ -99,7 +99,7 @@ namespace Sage.Business.STO.ServerMigrator
                 objItemArray[CompanyPathColumn] = row[_CompanyPathColumn];
                 objItemArray[CompanyIdColumn] = row[_SecurityRoleIdColumn];
 
-                _dvCompanyTable.Rows.Add(objItemArray);
+                _companyTable.Rows.Add(objItemArray);
             }
         }
 
@@ -124,7 +124,7 @@ namespace Sage.Business.STO.ServerMigrator
 
             // The id of the associated security role
             string sRoleId = string.Empty;
-            foreach (DataRow row in _dvCompanyTable.Rows)
+            foreach (DataRow row in _companyTable.Rows)
             {
                 if (row[CompanyPathColumn].ToString() == sOldDataFolderPath)
                 {

@@ -277,9 +277,9 @@ namespace Sage.Business.STO.ServerMigrator
                 UpdateProgress(_currentMigrateStep, 1, 1, span);
 
                 // Copy the Formula Directory.
-                string accountingInqDir = Path.Combine("Accounting", "Formula");
-                string oldFormulaPath = Path.Combine(_sourceDirectory, accountingInqDir);
-                string newFormulaPath = Path.Combine(Utility.DestinationServerLocation, accountingInqDir);
+                string accountingFormulaDir = Path.Combine("Accounting", "Formula");
+                string oldFormulaPath = Path.Combine(_sourceDirectory, accountingFormulaDir);
+                string newFormulaPath = Path.Combine(Utility.DestinationServerLocation, accountingFormulaDir);
                 Directory.CreateDirectory(newFormulaPath);
 
                 //global formulas can break billing if they are not available so we just copy the one and only global formula file, user.frm.
@@ -715,9 +715,9 @@ namespace Sage.Business.STO.ServerMigrator
 
                             if (foundRow != null)
                             {
-                                string dataFolderTemp = dataFolder.ToUpper();
+                                string upperCaseDataFolder = dataFolder.ToUpper();
                                 string columnContents = foundRow[columnIndex].ToString().ToUpper();
-                                if (false == columnContents.Contains(dataFolderTemp))
+                                if (false == columnContents.Contains(upperCaseDataFolder))
                                 {
                                     foundRow[columnIndex] += "|" + dataFolder;
                                 }
@@ -1006,7 +1006,7 @@ namespace Sage.Business.STO.ServerMigrator
             _currentReportSection = _upgradeTaskSecurity;
             _successCount = 0;
             _failureCount = 0;
-            short totalSuccessCount = 0;
+            short totalTaskCount = 0;
 
             try
             {
@@ -1018,18 +1018,18 @@ namespace Sage.Business.STO.ServerMigrator
                 List<SecurableTask> list = taskList.GetList();
 
                 int currentTaskIndex = 1;
-                totalSuccessCount = (short)list.Count;
+                totalTaskCount = (short)list.Count;
 
                 foreach (SecurableTask currentTask in list)
                 {
-                    UpgradeTaskSecurity(currentTask, currentTaskIndex, totalSuccessCount, span);
+                    UpgradeTaskSecurity(currentTask, currentTaskIndex, totalTaskCount, span);
                     currentTaskIndex++;
                 }
             }
             catch (Exception ex)
             {
                 _upgradeTaskSecurity.AddLine(string.Format(StringsCustomerFacing.Error_UpgradingTaskSecurity, ex.Message));
-                _failureCount = (short)(totalSuccessCount - _successCount);
+                _failureCount = (short)(totalTaskCount - _successCount);
                 // We will keep track of success but continue on.
             }
             finally
@@ -1689,15 +1689,15 @@ namespace Sage.Business.STO.ServerMigrator
         }
 
 
-        private void JournalGroupSectionPrintAllGroups(DataTable journalGroupSection, ISectionWithLines _currentJournalSection, bool bBulletedItems)
+        private void JournalGroupSectionPrintAllGroups(DataTable journalGroupSection, ISectionWithLines journalSection, bool bBulletedItems)
         {
             foreach (DataRow row in journalGroupSection.Rows)
             {
                 string concatenatedItems = row[journalGroupSection.Columns.IndexOf("ConcatenatedItemsUnderGroup")].ToString();
                 if (concatenatedItems.Length > 0)
                 {
-                    _currentJournalSection.AddBlankLine();
-                    _currentJournalSection.AddLine(row[journalGroupSection.Columns.IndexOf("GroupTitle")].ToString());
+                    journalSection.AddBlankLine();
+                    journalSection.AddLine(row[journalGroupSection.Columns.IndexOf("GroupTitle")].ToString());
 
                     string[] concatenatedItemsToList = concatenatedItems.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
                     foreach (string item in concatenatedItemsToList)
@@ -1709,7 +1709,7 @@ namespace Sage.Business.STO.ServerMigrator
                             {
                                 bulletString = "  • ";
                             }
-                            _currentJournalSection.AddLine(bulletString + item);
+                            journalSection.AddLine(bulletString + item);
                         }
                     }
                 }

@@ -559,13 +559,13 @@ namespace Sage.Business.STO.ServerMigrator
         dirInfo = new DirectoryInfo(path);
         System.Security.AccessControl.DirectorySecurity dirSecurity = dirInfo.GetAccessControl();
       }
-      catch (Exception c)
+      catch (Exception ex)
       {
-        DirectoryNotFoundException directoryNotFoundEx = c as DirectoryNotFoundException;
+        DirectoryNotFoundException directoryNotFoundEx = ex as DirectoryNotFoundException;
         if (null == directoryNotFoundEx)
         {
           string exceptionMessage = String.Format(StringsCustomerFacing.AccessDeniedException, ServerLocationTypeDescriptor, dirInfo.FullName);
-          throw new AccessDeniedException(exceptionMessage, c);
+          throw new AccessDeniedException(exceptionMessage, ex);
         }
       }
 

@@ -71,9 +71,9 @@ namespace Sage.Business.STO.ServerMigrator
 			
 			if (System.IO.File.Exists(statusFilePath))
 			{
-				using (StreamReader statusWriter = File.OpenText(statusFilePath))
+				using (StreamReader statusReader = File.OpenText(statusFilePath))
 				{
-					oldLocation = statusWriter.ReadLine();
+					oldLocation = statusReader.ReadLine();
 				}
 			}
 			
@@ -212,10 +212,10 @@ namespace Sage.Business.STO.ServerMigrator
 				// need to remove it and leave it to be created on demand later
 				try
 				{
-					DirectoryInfo tmp = new DirectoryInfo(createdFolderPath);
-					if (tmp != null && tmp.Exists)
+					DirectoryInfo createdFolder = new DirectoryInfo(createdFolderPath);
+					if (createdFolder != null && createdFolder.Exists)
 					{
-						tmp.Delete();
+						createdFolder.Delete();
 					}
 				}
 				catch
@@ -266,8 +266,8 @@ namespace Sage.Business.STO.ServerMigrator
 		{
 			AuthorizationRuleCollection arc = directory.GetAccessControl().GetAccessRules(true, true, typeof(System.Security.Principal.SecurityIdentifier));
 			
-			bool allowMod = false;
-			bool denyMod = false;
+			bool allowRead = false;
+			bool denyRead = false;
 			
 			for (int i = 0; i <= arc.Count - 1; i++)
 			{
@@ -280,19 +280,19 @@ namespace Sage.Business.STO.ServerMigrator
                     {
                         if ((rule.FileSystemRights & System.Security.AccessControl.FileSystemRights.Read) == System.Security.AccessControl.FileSystemRights.Read)
                         {
-                            denyMod = true;
+                            denyRead = true;
                         }
                     }
                     else if (rule.AccessControlType.Equals(System.Security.AccessControl.AccessControlType.Allow) & (rule.FileSystemRights & System.Security.AccessControl.FileSystemRights.Read) == System.Security.AccessControl.FileSystemRights.Read)
                     {
-                        allowMod = true;
+                        allowRead = true;
                     }
 				}
 			}
 			
 			// we found matching deny and allow rules, so now we will determine which one
 			// takes precedence, and set the user access accordingly
-			if (allowMod & !denyMod)
+			if (allowRead & !denyRead)
 			{
 				return true;
 			}
@@ -325,7 +325,7 @@ namespace Sage.Business.STO.ServerMigrator
 		
 		private static string getServerMigrationStatus()
 		{
-			string appPath = string.Empty;
+			string status = string.Empty;
 			string statusFileName = System.IO.Path.DirectorySeparatorChar + "Sage.STO.ServerMigrator.Status.sys";
 			RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Timberline\General");
 			if (key != null)
@@ -348,14 +348,14 @@ namespace Sage.Business.STO.ServerMigrator
 				
 				if (System.IO.File.Exists(statusFile))
 				{
-					using (System.IO.StreamReader statusWriter = new System.IO.StreamReader(statusFile, false))
+					using (System.IO.StreamReader statusReader = new System.IO.StreamReader(statusFile, false))
 					{
-						appPath = statusWriter.ReadLine();
+						status = statusReader.ReadLine();
 					}
 				}
 			}
 			
-			return appPath;
+			return status;
 		}
 		
 		private static void setServerMigrationStatus(string status)
