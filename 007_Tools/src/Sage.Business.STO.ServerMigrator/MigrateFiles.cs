@@ -241,11 +241,11 @@ namespace Sage.Business.STO.ServerMigrator
 
             try
             {
-                System.Reflection.Assembly a = System.Reflection.Assembly.LoadFrom(Sage.Configuration.PathRegistrar.ResolveUrl("tspath://shared/tsxCoreManaged.dll"));
-                object o = a.CreateInstance("Sage.GoldInterop.tsxCore");
+                System.Reflection.Assembly tsxCoreAssembly = System.Reflection.Assembly.LoadFrom(Sage.Configuration.PathRegistrar.ResolveUrl("tspath://shared/tsxCoreManaged.dll"));
+                object tsxCore = tsxCoreAssembly.CreateInstance("Sage.GoldInterop.tsxCore");
 
-                System.Reflection.MethodInfo m = o.GetType().GetMethod("UpdateDictionariesIgnoringUpgrade");
-                m.Invoke(o, null);
+                System.Reflection.MethodInfo method = tsxCore.GetType().GetMethod("UpdateDictionariesIgnoringUpgrade");
+                method.Invoke(tsxCore, null);
 
                 _customFields.AddLine(string.Format(StringsCustomerFacing.CustomFieldsUpgradeSuccessMessage));
             }
@@ -644,17 +644,17 @@ namespace Sage.Business.STO.ServerMigrator
         {
             try
             {
-                System.Reflection.Assembly a = System.Reflection.Assembly.LoadFrom(Sage.Configuration.PathRegistrar.ResolveUrl("tspath://shared/tsxCoreManaged.dll"));
-                object o = a.CreateInstance("Sage.GoldInterop.tsxCore");
+                System.Reflection.Assembly tsxCoreAssembly = System.Reflection.Assembly.LoadFrom(Sage.Configuration.PathRegistrar.ResolveUrl("tspath://shared/tsxCoreManaged.dll"));
+                object tsxCore = tsxCoreAssembly.CreateInstance("Sage.GoldInterop.tsxCore");
 
-                System.Reflection.MethodInfo m = o.GetType().GetMethod("ReadAllLinksForDataFolder");
+                System.Reflection.MethodInfo method = tsxCore.GetType().GetMethod("ReadAllLinksForDataFolder");
 
                 ArrayList passValues = new ArrayList();
                 passValues.Add(dataFolder);
                 passValues.Add(string.Empty);   // empty string = original data folder - no permission overrides.
                 passValues.Add(string.Empty);   // empty string = all IDs in the .DAT files will support this "permission"
                 passValues.Add(dataFiles);
-                string returnString = (string)m.Invoke(o, passValues.ToArray());
+                string returnString = (string)method.Invoke(tsxCore, passValues.ToArray());
 
                 if (returnString != string.Empty)
                 {
@@ -1886,10 +1886,10 @@ namespace Sage.Business.STO.ServerMigrator
                 int AttachmentsActuallyReplaced = 0;
                 try
                 {
-                    System.Reflection.Assembly a = System.Reflection.Assembly.LoadFrom(Sage.Configuration.PathRegistrar.ResolveUrl("tspath://shared/tsxCoreManaged.dll"));
-                    object o = a.CreateInstance("Sage.GoldInterop.tsxCore");
+                    System.Reflection.Assembly tsxCoreAssembly = System.Reflection.Assembly.LoadFrom(Sage.Configuration.PathRegistrar.ResolveUrl("tspath://shared/tsxCoreManaged.dll"));
+                    object tsxCore = tsxCoreAssembly.CreateInstance("Sage.GoldInterop.tsxCore");
 
-                    System.Reflection.MethodInfo m = o.GetType().GetMethod("ReplaceAllLinksForDataFolder");
+                    System.Reflection.MethodInfo method = tsxCore.GetType().GetMethod("ReplaceAllLinksForDataFolder");
 
                     ArrayList passValues = new ArrayList();     // Call the C API routine to make the updates.
                     passValues.Add(destDirectory);              // Pass data path.
@@ -1899,7 +1899,7 @@ namespace Sage.Business.STO.ServerMigrator
                     passValues.Add(dataFileList);
                     passValues.Add(_oldAttachmentPathsCopied);
                     passValues.Add(_newAttachmentPathsCopied);
-                    AttachmentsActuallyReplaced = (int)m.Invoke(o, passValues.ToArray());
+                    AttachmentsActuallyReplaced = (int)method.Invoke(tsxCore, passValues.ToArray());
 
                 }
                 catch (Exception)
