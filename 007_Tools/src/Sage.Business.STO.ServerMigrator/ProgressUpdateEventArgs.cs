@@ -206,7 +206,7 @@ namespace Sage.Business.STO.ServerMigrator
     {
       get
       {
-        return 11;
+        return (int)MigrateStep.FinalStepCompleted;
       }
     }
 
