@@ -9,7 +9,7 @@ namespace Interop.tsDataAccessProblemUI
     // Interface: IManageDataAccessProblems
     [ComImport()]
     [Guid("D4627E2C-8DB1-4556-8219-2509CCC3D068")]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IManageDataAccessProblems
     {
         

@@ -9,7 +9,7 @@ namespace Interop.tsDataAccessProblemUI
     // Interface: IManageDataAccessProblems2
     [ComImport()]
     [Guid("62F2E9DD-2645-4CDD-88C9-4D8C2978F15D")]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IManageDataAccessProblems2 : IManageDataAccessProblems
     {
         

@@ -8,7 +8,7 @@ namespace Interop.tsDataAccessProblemUI
     // Interface: IResolveCompatibilityProblems
     [ComImport()]
     [Guid("D68394D5-94F8-4957-A3A9-466358A3996A")]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IResolveCompatibilityProblems
     {
         

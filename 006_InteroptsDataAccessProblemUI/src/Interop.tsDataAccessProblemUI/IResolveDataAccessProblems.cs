@@ -8,7 +8,7 @@ namespace Interop.tsDataAccessProblemUI
     // Interface: IResolveDataAccessProblems
     [ComImport()]
     [Guid("120DDDDC-457E-46FE-B6F7-ECC2CC1203C5")]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IResolveDataAccessProblems
     {
         

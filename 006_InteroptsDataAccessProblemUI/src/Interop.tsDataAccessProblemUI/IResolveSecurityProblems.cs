@@ -7,7 +7,7 @@ namespace Interop.tsDataAccessProblemUI
     // Interface: IResolveSecurityProblems
     [ComImport()]
     [Guid("B614FD30-18A2-41F7-A166-6A58B90BD825")]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IResolveSecurityProblems
     {
         
