@@ -37,7 +37,7 @@ namespace Interop.tsDataAccessProblemUI
                         171,
                         107});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iidSink, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
