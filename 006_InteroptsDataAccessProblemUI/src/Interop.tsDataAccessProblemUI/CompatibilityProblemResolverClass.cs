@@ -2,8 +2,6 @@ namespace Interop.tsDataAccessProblemUI
 {
     using System;
     using System.Runtime.InteropServices;
-    using tsComUtils = Interop.tsComUtils;
-    using tsDataAccessProblemUI = Interop.tsDataAccessProblemUI;
     using tsMiddleLayer = Interop.tsMiddleLayer;
     
     

@@ -4,7 +4,6 @@ namespace Interop.tsDataAccessProblemUI
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
     using tsComUtils = Interop.tsComUtils;
-    using tsDataAccessProblemUI = Interop.tsDataAccessProblemUI;
     
     
     // CoClass: DataAccessProblemsManagerClass

@@ -3,7 +3,6 @@ namespace Interop.tsDataAccessProblemUI
     using System;
     using System.Runtime.InteropServices;
     using tsComUtils = Interop.tsComUtils;
-    using tsDataAccessProblemUI = Interop.tsDataAccessProblemUI;
     
     
     // Interface: IManageDataAccessProblems2

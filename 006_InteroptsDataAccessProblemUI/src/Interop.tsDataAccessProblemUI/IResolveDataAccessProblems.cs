@@ -2,7 +2,6 @@ namespace Interop.tsDataAccessProblemUI
 {
     using System;
     using System.Runtime.InteropServices;
-    using tsDataAccessProblemUI = Interop.tsDataAccessProblemUI;
     
     
     // Interface: IResolveDataAccessProblems
