@@ -6,7 +6,6 @@ using CrystalDecisions.ReportAppServer.DataDefModel;
 using CrystalDecisions.ReportAppServer.ClientDoc;
 using CrystalDecisions.ReportAppServer.Controllers;
 using Syncfusion.Windows.Forms.Tools;
-using Sage.Business.Reporting;
 using Sage.Diagnostics;
 
 namespace Sage.Business.Reporting
@@ -237,10 +236,8 @@ namespace Sage.Business.Reporting
             ValueType valueType = GetParameterValueType(paramIndex);
 			defaultValues = new string[dissParam.DefaultValues.Count];
 			int count = 0;
-			Value v;
 			foreach (ISCRValue value in dissParam.DefaultValues)
 			{
-				v = (Value)value;
 				defaultValues.SetValue(value.DisplayText(CeLocale.ceLocaleUserDefault), count++);
 				if (valueType == ValueType.Boolean)	// A boolean parameter only needs its first value.
 					break;
@@ -509,7 +506,7 @@ namespace Sage.Business.Reporting
 			ParameterType type = GetParameterType(index);
 			if (type == ParameterType.Discrete)
 			{
-                object o = ConvertTextToValue(control.Control is CheckBox ? ((CheckBox) control.Control).Checked.ToString() : ((Control ) control.Control).Text, GetParameterValueType(index));
+                object o = ConvertTextToValue(control.Control is CheckBox ? ((CheckBox) control.Control).Checked.ToString() : control.Control.Text, GetParameterValueType(index));
                 if (null != o )
                 {
                     SetParameterValue(index, o);
@@ -741,11 +738,6 @@ namespace Sage.Business.Reporting
                 {
                     foreach (Value value in parameter.DefaultValues)
                         cmbResult.Items.Add(value.DisplayText(CeLocale.ceLocaleUserDefault));
-                }
-                else
-                {
-                    string field = dbField.TableAlias;
-                    string tableName = dbField.Name;
                 }
 
                 cmbResult.EndUpdate();
