@@ -226,17 +226,17 @@ namespace Sage.Business.Reporting
         /// </param>
         public void GetParameterDefaultValues(int paramIndex, out Array defaultValues)
         {
-			CrystalDecisions.ReportAppServer.DataDefModel.ISCRParameterField dissParam = GetDiscreteParameter(paramIndex, "Reporting-GetParameterDefaultValues");
-            if (dissParam.DefaultValues.Count < 1)
+			CrystalDecisions.ReportAppServer.DataDefModel.ISCRParameterField discreteParam = GetDiscreteParameter(paramIndex, "Reporting-GetParameterDefaultValues");
+            if (discreteParam.DefaultValues.Count < 1)
             {
                 defaultValues = null;
                 return;
             }
 
             ValueType valueType = GetParameterValueType(paramIndex);
-			defaultValues = new string[dissParam.DefaultValues.Count];
+			defaultValues = new string[discreteParam.DefaultValues.Count];
 			int count = 0;
-			foreach (ISCRValue value in dissParam.DefaultValues)
+			foreach (ISCRValue value in discreteParam.DefaultValues)
 			{
 				defaultValues.SetValue(value.DisplayText(CeLocale.ceLocaleUserDefault), count++);
 				if (valueType == ValueType.Boolean)	// A boolean parameter only needs its first value.
@@ -506,10 +506,10 @@ namespace Sage.Business.Reporting
 			ParameterType type = GetParameterType(index);
 			if (type == ParameterType.Discrete)
 			{
-                object o = ConvertTextToValue(control.Control is CheckBox ? ((CheckBox) control.Control).Checked.ToString() : control.Control.Text, GetParameterValueType(index));
-                if (null != o )
+                object value = ConvertTextToValue(control.Control is CheckBox ? ((CheckBox) control.Control).Checked.ToString() : control.Control.Text, GetParameterValueType(index));
+                if (null != value )
                 {
-                    SetParameterValue(index, o);
+                    SetParameterValue(index, value);
                 }
             }
 			else
@@ -751,7 +751,7 @@ namespace Sage.Business.Reporting
             }
         }
 
-        private object ConvertTextToValue(string p, ValueType valueType)
+        private object ConvertTextToValue(string text, ValueType valueType)
         {
             object value;
             try
@@ -759,26 +759,26 @@ namespace Sage.Business.Reporting
                 switch (valueType)
                 {
                     case ValueType.Boolean:
-                        value = Boolean.Parse(p);
+                        value = Boolean.Parse(text);
                         break;
                     case ValueType.Currency:
-                        p = p.Replace("$", "");
-                        value = double.Parse(p);
+                        text = text.Replace("$", "");
+                        value = double.Parse(text);
                         break;
                     case ValueType.Date:
-                        value = DateTime.Parse(p);
+                        value = DateTime.Parse(text);
                         break;
                     case ValueType.DateTime:
-                        value = DateTime.Parse(p);
+                        value = DateTime.Parse(text);
                         break;
                     case ValueType.Number:
-                        value = double.Parse(p);
+                        value = double.Parse(text);
                         break;
                     case ValueType.String:
-                        value = p;
+                        value = text;
                         break;
                     case ValueType.Time:
-                        value = DateTime.Parse(p);
+                        value = DateTime.Parse(text);
                         break;
                     default:
                         value = null;
@@ -787,7 +787,7 @@ namespace Sage.Business.Reporting
             }
             catch (Exception)
             {
-                throw new ReportException(string.Format("Value {0} is not valid for value type {1}.", p, Enum.Format(typeof(ValueType), valueType, "F")));
+                throw new ReportException(string.Format("Value {0} is not valid for value type {1}.", text, Enum.Format(typeof(ValueType), valueType, "F")));
             }
             return value;
         }
