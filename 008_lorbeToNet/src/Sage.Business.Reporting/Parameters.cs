@@ -703,7 +703,7 @@ namespace Sage.Business.Reporting
                 maskedEditControl.Mask = parameter.EditMask;
             }
 
-            maskedEditControl.ValidationError += new ValidationErrorEventHandler(result_ValidationErrorHandler);
+            maskedEditControl.ValidationError += new ValidationErrorEventHandler(maskedEditControl_ValidationError);
 
             // Don't want to make cascading parameter into a combobox, so we need
             // to check for this specific case.  Cascading is a one to one relationship
@@ -792,7 +792,7 @@ namespace Sage.Business.Reporting
             return value;
         }
 
-        void result_ValidationErrorHandler(object sender, ValidationErrorArgs e)
+        void maskedEditControl_ValidationError(object sender, ValidationErrorArgs e)
         {
             System.Windows.Forms.MessageBox.Show("Invalid input"); 
         }
