@@ -55,10 +55,10 @@ namespace Sage.Business.Reporting
         #region Public Methods
 
         /// <summary>
-        /// GetNeedCurrentValue returns whether or not the parameter at the specified index should have
+        /// GetNeedsCurrentValue returns whether or not the parameter at the specified index should have
         /// its current value set.
         /// </summary>
-        /// <param name="index">The 0-based index of the parameter of interes.</param>
+        /// <param name="index">The 0-based index of the parameter of interest.</param>
         /// <returns>
         /// True if the parameter at the specified index should have its current value set.
         /// </returns>
@@ -270,7 +270,7 @@ namespace Sage.Business.Reporting
 		}
 
         /// <summary>
-        /// Retrits the default range for the specified parameter.
+        /// Retrieves the default range for the specified parameter.
         /// </summary>
         /// <param name="name">The name of the parameter of interest.</param>
         /// <param name="start">The start range for this value.</param>
