@@ -85,8 +85,6 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
 
     public interface ISCRDBField
     {
-        string TableAlias { get; }
-        string Name { get; }
     }
 
     public class Values : List<ISCRValue>
