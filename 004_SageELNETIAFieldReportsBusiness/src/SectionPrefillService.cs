@@ -97,9 +97,9 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Services
             _ValidateParameters();
             _ValidatePrefillColumns(sectionName);
 
-            ELNETIASession crStedsession = ELNETIASessionFactory.GetELNETIASession();
+            ELNETIASession session = ELNETIASessionFactory.GetELNETIASession();
 
-            IEntityService entityService = EntityServiceFactory.Create(crStedsession);
+            IEntityService entityService = EntityServiceFactory.Create(session);
 
             //if these conditions are met we must refresh the FieldReportDataSet of the previous field report
             if (_previousFRDS == null || _refreshDataSet)

@@ -26,9 +26,9 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Services
         public double GetNextId(string keyName, WorkingSet sessionState)
         {
             double nextKey = 0.0;
-            ELNETIASession crStedsession = ELNETIASessionFactory.GetELNETIASession();
+            ELNETIASession session = ELNETIASessionFactory.GetELNETIASession();
 
-            IEntityService entityService = EntityServiceFactory.Create(crStedsession);
+            IEntityService entityService = EntityServiceFactory.Create(session);
 
             try
             {

@@ -30,9 +30,9 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Services
 
         public ContactNameRetrievalService()
         {
-            ELNETIASession preferredELNETIASession = ELNETIASessionFactory.GetELNETIASession();
+            ELNETIASession session = ELNETIASessionFactory.GetELNETIASession();
 
-            _entityService = EntityServiceFactory.Create(preferredELNETIASession);
+            _entityService = EntityServiceFactory.Create(session);
             _contactGuidToNameCache = new Dictionary<string, string>();
         }
 
