@@ -37,12 +37,12 @@ namespace Sage.ELNETIA.FieldReportsBusiness
         private Dictionary<string, short> cachedJobStatus = new Dictionary<string, short>();
         private Dictionary<string, short> cachedJobCertified = new Dictionary<string, short>();
         //Key for these maps is fully qualified Job.  ie: Job + Extra + CostCode + Category
-        private Dictionary<string, double> cashedPC = new Dictionary<string, double>();
+        private Dictionary<string, double> cachedPC = new Dictionary<string, double>();
 
         //Key for these maps is fully qualified cost code. ie: Job + Extra + CostCode
-        private Dictionary<string, string> cashedCCDesc = new Dictionary<string, string>();
-        private Dictionary<string, double> cashedPUIP = new Dictionary<string, double>();
-        private Dictionary<string, string> cashedPUIPUOM = new Dictionary<string, string>();
+        private Dictionary<string, string> cachedCCDesc = new Dictionary<string, string>();
+        private Dictionary<string, double> cachedPUIP = new Dictionary<string, double>();
+        private Dictionary<string, string> cachedPUIPUOM = new Dictionary<string, string>();
 
         /// <summary>
         /// Creates the session and entity service used to query Job Cost
@@ -59,10 +59,10 @@ namespace Sage.ELNETIA.FieldReportsBusiness
         /// </summary>
         public void RefreshAllData()
         {
-            this.cashedPC.Clear();
-            this.cashedCCDesc.Clear();
-            this.cashedPUIP.Clear();
-            this.cashedPUIPUOM.Clear();
+            this.cachedPC.Clear();
+            this.cachedCCDesc.Clear();
+            this.cachedPUIP.Clear();
+            this.cachedPUIPUOM.Clear();
         }
 
         /// <summary>
@@ -231,16 +231,16 @@ namespace Sage.ELNETIA.FieldReportsBusiness
 
                 string qualifiedCostCode = strJob + "|" + strExtra + "|" + strCostCode;
 
-                if (cashedCCDesc.ContainsKey(qualifiedCostCode))
+                if (cachedCCDesc.ContainsKey(qualifiedCostCode))
                 {
-                    strRet = cashedCCDesc[qualifiedCostCode];
+                    strRet = cachedCCDesc[qualifiedCostCode];
                 }
                 else
                 {
                     _GetCostCodeProductionUnitsData(strJob, strExtra, strCostCode);
-                    if (cashedCCDesc.ContainsKey(qualifiedCostCode))
+                    if (cachedCCDesc.ContainsKey(qualifiedCostCode))
                     {
-                        strRet = cashedCCDesc[qualifiedCostCode];
+                        strRet = cachedCCDesc[qualifiedCostCode];
                     }
                 }
             }//End if installed
@@ -261,16 +261,16 @@ namespace Sage.ELNETIA.FieldReportsBusiness
 
                 string qualifiedCostCode = strJob + "|" + strExtra + "|" + strCostCode;
 
-                if (cashedPUIP.ContainsKey(qualifiedCostCode))
+                if (cachedPUIP.ContainsKey(qualifiedCostCode))
                 {
-                    dblRet = cashedPUIP[qualifiedCostCode];
+                    dblRet = cachedPUIP[qualifiedCostCode];
                 }
                 else
                 {
                     _GetCostCodeProductionUnitsData(strJob, strExtra, strCostCode);
-                    if (cashedPUIP.ContainsKey(qualifiedCostCode))
+                    if (cachedPUIP.ContainsKey(qualifiedCostCode))
                     {
-                        dblRet = cashedPUIP[qualifiedCostCode];
+                        dblRet = cachedPUIP[qualifiedCostCode];
                     }
                 }
             }//End if installed
@@ -291,16 +291,16 @@ namespace Sage.ELNETIA.FieldReportsBusiness
 
                 string qualifiedCostCode = strJob + "|" + strExtra + "|" + strCostCode;
 
-                if (cashedPUIPUOM.ContainsKey(qualifiedCostCode))
+                if (cachedPUIPUOM.ContainsKey(qualifiedCostCode))
                 {
-                    retVal = cashedPUIPUOM[qualifiedCostCode];
+                    retVal = cachedPUIPUOM[qualifiedCostCode];
                 }
                 else
                 {
                     _GetCostCodeProductionUnitsData(strJob, strExtra, strCostCode);
-                    if (cashedPUIPUOM.ContainsKey(qualifiedCostCode))
+                    if (cachedPUIPUOM.ContainsKey(qualifiedCostCode))
                     {
-                        retVal = cashedPUIPUOM[qualifiedCostCode];
+                        retVal = cachedPUIPUOM[qualifiedCostCode];
                     }
                 }
             }//End if installed
@@ -364,7 +364,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                     pcVal = (double)dr[pcCol];
 
                     string mapKey = strJob + "|" + strExtra + "|" + strCostCode + "|" + strCategory;
-                    cashedPC.Add(mapKey, pcVal);
+                    cachedPC.Add(mapKey, pcVal);
                 }
             }//End if installed
 
@@ -416,7 +416,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 ArgumentValidator.ValidateNonEmptyString(strCostCode, "CostCode", typeof(JobCostData).Name);
                 Hashtable parms = new Hashtable();
                 string qualifiedCostCode = strJob + "|" + strExtra + "|" + strCostCode;
-                if (!cashedCCDesc.ContainsKey(qualifiedCostCode))
+                if (!cachedCCDesc.ContainsKey(qualifiedCostCode))
                 {
                     parms.Clear();
                     parms.Add("@JOB", strJob);
@@ -433,9 +433,9 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                         ccDesc = dr[Constants.JCCostCode.Description].ToString();
                         puIP = (double)dr[Constants.JCCostCode.ProductionUnitsInPlace];
                         puUOM = dr[Constants.JCCostCode.ProductionUnitsUOM].ToString();
-                        cashedCCDesc.Add(qualifiedCostCode, ccDesc);
-                        cashedPUIP.Add(qualifiedCostCode, puIP);
-                        cashedPUIPUOM.Add(qualifiedCostCode, puUOM);
+                        cachedCCDesc.Add(qualifiedCostCode, ccDesc);
+                        cachedPUIP.Add(qualifiedCostCode, puIP);
+                        cachedPUIPUOM.Add(qualifiedCostCode, puUOM);
                     }
                 }
             }//End if installed
@@ -504,9 +504,9 @@ namespace Sage.ELNETIA.FieldReportsBusiness
 
                 string qualifiedCostCode = strJob + "|" + strExtra + "|" + strCostCode + "|" + strCategory;
 
-                if (cashedPC.ContainsKey(qualifiedCostCode))
+                if (cachedPC.ContainsKey(qualifiedCostCode))
                 {
-                    return cashedPC[qualifiedCostCode];
+                    return cachedPC[qualifiedCostCode];
                 }
 
                 string entityName = string.Empty;
