@@ -19,7 +19,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
 
         public void Activate(WorkingSet workingset, DataTable table)
         {
-            string errorMsg = "";
+            string defaultClassification = "";
 
             // Instantiate class to make Full Job Cost interface
             _jcd = new JobCostData();
@@ -29,7 +29,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
             // Get list of subcontractor hours and headcount classifications 
             _classifications = Utilities.GetCustomListItems(Constants.FieldReportSubcontractor.ClassificationCustomListFieldCode, 
                                                             fs, 
-                                                            ref errorMsg);
+                                                            ref defaultClassification);
 
             // Cast table to the field reports tablespace data set
             _fieldReports = table.DataSet as FieldReportDataSet;
@@ -48,7 +48,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
         {
             if (e.Action == DataRowAction.Add || e.Action == DataRowAction.Change)
             {
-                bool rowExists = false;
+                bool isNewRow = false;
 
                 // for each of the dynamic custom list items, if either the headcount or hours worked are 
                 // populated in the subcontractor table, add those rows to the hours and headcount table,
@@ -78,7 +78,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                             _fieldReports.FieldReportSubcontractor.ExtendedProperties["FOCUS_ROW"] = e.Row;
                             // If no row exists for this classification, create one
                             hoursWorkedRow = _fieldReports.FieldReportSubcontractorHoursWorked.NewRow();
-                            rowExists = true;
+                            isNewRow = true;
                             hoursWorkedRow[Constants.FieldReportSubcontractorHoursWorked.Classification] = subcontractorClassification;
                             hoursWorkedRow[Constants.FieldReportSubcontractorHoursWorked.FieldReportSubcontractorId] = e.Row[Constants.FieldReportSubcontractor.FieldReportSubcontractorId];
                         }
@@ -87,10 +87,10 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                         hoursWorkedRow[Constants.FieldReportSubcontractorHoursWorked.HeadCount] = e.Row[Utilities.GetSubcontractorCustomListFieldName(subcontractorClassification, Constants.FieldReportSubcontractorHoursWorked.HeadCount)];
                         hoursWorkedRow[Constants.FieldReportSubcontractorHoursWorked.HoursWorked] = e.Row[Utilities.GetSubcontractorCustomListFieldName(subcontractorClassification, Constants.FieldReportSubcontractorHoursWorked.HoursWorked)];
 
-                        if (rowExists)
+                        if (isNewRow)
                         {
                             _fieldReports.FieldReportSubcontractorHoursWorked.Rows.Add(hoursWorkedRow);
-                            rowExists = false;
+                            isNewRow = false;
                         }
                     }
                 }                
@@ -219,8 +219,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                 {
                     string extra = row[Constants.FieldReportWorkActivitiesAndProgress.Extra].ToString();
                     string costCode = row[Constants.FieldReportWorkActivitiesAndProgress.CostCode].ToString();
-                    string catCategory = row[Constants.FieldReportWorkActivitiesAndProgress.Category].ToString();
-                    row[Constants.FieldReportWorkActivitiesAndProgress.CurrentPercentComplete] = _jcd.GetPercentComplete(job, extra, costCode, catCategory);
+                    string category = row[Constants.FieldReportWorkActivitiesAndProgress.Category].ToString();
+                    row[Constants.FieldReportWorkActivitiesAndProgress.CurrentPercentComplete] = _jcd.GetPercentComplete(job, extra, costCode, category);
                     if (costCode.Length != 0)
                     {
                         row[Constants.FieldReportWorkActivitiesAndProgress.CurrentProductionUnitsInPlace] = _jcd.GetProductionUnitsInPlace(job, extra, costCode);
