@@ -116,7 +116,6 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
         private void AddSubcontractorExtendedColumnsData()
         {
             // Pull data from Hours and Headcount table for dynamic custom list into data rows
-            DataRow subRow;
             string hoursExtendedFieldName;
             string headcountExtendedFieldName;
             foreach (DataRow row in _fieldReports.Tables[Constants.FieldReportSubcontractor.TableName].Rows)
@@ -125,7 +124,6 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                 {
                     if (row[Constants.FieldReportSubcontractor.FieldReportSubcontractorId].Equals(hoursWorkedRow[Constants.FieldReportSubcontractorHoursWorked.FieldReportSubcontractorId]))
                     {
-                        subRow = row;
                         hoursExtendedFieldName = Utilities.GetSubcontractorCustomListFieldName(
                                                     hoursWorkedRow[Constants.FieldReportSubcontractorHoursWorked.Classification].ToString(),
                                                     Constants.FieldReportSubcontractorHoursWorked.HoursWorked);
@@ -137,9 +135,9 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                         // Proper Fix is to delete records with no table representation.
                         try
                         {
-                            subRow[headcountExtendedFieldName] = hoursWorkedRow[Constants.FieldReportSubcontractorHoursWorked.HeadCount];
-                            subRow[hoursExtendedFieldName] = hoursWorkedRow[Constants.FieldReportSubcontractorHoursWorked.HoursWorked];
-                            subRow.AcceptChanges();
+                            row[headcountExtendedFieldName] = hoursWorkedRow[Constants.FieldReportSubcontractorHoursWorked.HeadCount];
+                            row[hoursExtendedFieldName] = hoursWorkedRow[Constants.FieldReportSubcontractorHoursWorked.HoursWorked];
+                            row.AcceptChanges();
                         }
                         catch (ArgumentException)
                         {
