@@ -101,7 +101,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
             bool retVal = true;
             if (cachedJobStatus.ContainsKey(strJob))
             {
-                retVal = ((cachedJobStatus[strJob] == (short)3));
+                retVal = ((cachedJobStatus[strJob] == 3));
             }
             else
             {

@@ -319,7 +319,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                     dataTable.DataSet.Tables[Constants.PJDocumentContact.TableName] as Entities.FieldReportDataSet.PJDocumentContactDataTable;
 
                 /// Get our contact row if it exists.
-                DataRow[] rows = (documentContactTable as DataTable).Select(
+                DataRow[] rows = documentContactTable.Select(
                     string.Format("DID = {0} AND DCTYPE = {1}", id, (Int16)contactUsage));
 
                 /// If the proposed value is empty

@@ -90,17 +90,17 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Services
             }
             pars.Add("@JCTNewFile", NewJCTFileName);
             pars.Add("@JCTCurrentFile", CurrentJCTFileName);
-            ((Sage.AOF.WorkingSet)this.taskSession).SetValue(Sage.STO.TransactionService.TransactionService.EntityParametersKey, pars);
+            this.taskSession.SetValue(Sage.STO.TransactionService.TransactionService.EntityParametersKey, pars);
 
             this.jcTranBatch = this.jcTranService.CreateTransactionBatch(
                     transType: "JCT",
                     currentSchemaVersion: 1,
-                    workingset: (Sage.AOF.WorkingSet)this.taskSession,
+                    workingset: this.taskSession,
                     applicationOfOrigin: this.JCTransactionApplicationOfOrigin,
                     batchDescription: this.JCTransactionBatchDescription,
                     defaultBatchDate: this.JCTransactionBatchDate);
 
-            ((Sage.AOF.WorkingSet)this.taskSession).MessageBoard(Sage.AOF.WorkingSetScope.Process).TargetCache.AddRunningTarget("ClosedJobWarning", new ClosedJobMessageTarget(true));
+            this.taskSession.MessageBoard(Sage.AOF.WorkingSetScope.Process).TargetCache.AddRunningTarget("ClosedJobWarning", new ClosedJobMessageTarget(true));
 
             initialized = true;
         }
