@@ -83,8 +83,6 @@ namespace Sage.ELNETIA.FieldReportsBusiness
 				FormattingService fmtSvc = new FormattingService();
 				string message = fmtSvc.ReplaceDescriptions("[16I] is required.");
 
-				WorkingSet ws = new WorkingSet();
-
 				RowColumnException rex = new RowColumnException(frRow, Constants.FieldReport.Job, message, DataRowAction.Change, RowColumnException.MessageType.Validation);
 
                 throw rex;
@@ -93,8 +91,6 @@ namespace Sage.ELNETIA.FieldReportsBusiness
 			{
 				FormattingService fmtSvc = new FormattingService();
 				string message = fmtSvc.ReplaceDescriptions("Invalid [16].");
-
-				WorkingSet ws = new WorkingSet();
 
 				RowColumnException rex = new RowColumnException(frRow, Constants.FieldReport.Job, message, DataRowAction.Change, RowColumnException.MessageType.Validation);
                 throw rex;
