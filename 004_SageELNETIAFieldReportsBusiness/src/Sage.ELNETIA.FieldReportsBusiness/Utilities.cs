@@ -137,7 +137,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
         public static string DefaultFieldReportType()
         {
             FormattingService appSvc = new FormattingService();
-            DataTable dt = appSvc.GetCustomListForFieldCode(585);
+            DataTable dt = appSvc.GetCustomListForFieldCode(Constants.FieldReport.ReportTypeCustomListFieldCode);
             string defReportType = "";
             foreach (DataRow row in dt.Rows)
             {
@@ -160,7 +160,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
         public static uint DefaultFieldReportTypeId()
         {
             FormattingService appSvc = new FormattingService();
-            DataTable dt = appSvc.GetCustomListForFieldCode(585);
+            DataTable dt = appSvc.GetCustomListForFieldCode(Constants.FieldReport.ReportTypeCustomListFieldCode);
             string defReportType = "";
             uint frTypeId = 0;
             foreach (DataRow row in dt.Rows)
