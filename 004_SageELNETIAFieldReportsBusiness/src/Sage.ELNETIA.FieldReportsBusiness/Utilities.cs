@@ -769,14 +769,14 @@ namespace Sage.ELNETIA.FieldReportsBusiness
             ArgumentValidator.ValidateNonEmptyString(job, "job", "Sage.ELNETIA.FieldReportsBusiness.Utilities");
 
             ELNETIASession session = ELNETIASessionFactory.GetELNETIASession();
-            IEntityService ibo = EntityServiceFactory.Create(session);
+            IEntityService entityService = EntityServiceFactory.Create(session);
 
             Hashtable parameters = new Hashtable();
             parameters.Add("@STATUS1", 1);
             parameters.Add("@STATUS2", 2);
             parameters.Add("@STATUS3", 3);
 
-            DataSet ds = ibo.GetEntity("Jobs", "GetPJJobNames", parameters);
+            DataSet ds = entityService.GetEntity("Jobs", "GetPJJobNames", parameters);
             DataTable jobDataTable = ds.Tables[0];
             foreach (DataRow row in jobDataTable.Rows)
             {
@@ -831,11 +831,11 @@ namespace Sage.ELNETIA.FieldReportsBusiness
         public static bool DoesFieldReportExist(double FRID)
         {
             ELNETIASession session = ELNETIASessionFactory.GetELNETIASession();
-            IEntityService ibo = EntityServiceFactory.Create(session);
+            IEntityService entityService = EntityServiceFactory.Create(session);
             Hashtable parameters = new Hashtable();
             parameters.Add("@FieldReportId", FRID);
 
-            DataSet ds = ibo.GetEntity("FieldReport", "HeaderForID", parameters);
+            DataSet ds = entityService.GetEntity("FieldReport", "HeaderForID", parameters);
             DataTable workDt = ds.Tables[0];
             if (workDt.Rows.Count > 0)
             {
