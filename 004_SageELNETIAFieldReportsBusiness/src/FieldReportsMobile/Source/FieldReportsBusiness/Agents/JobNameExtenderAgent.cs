@@ -31,7 +31,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
 
 		private MetaDataLoader _loader = new MetaDataLoader();		
 		private const string JobEntityName = "Jobs";
-		private const string PJJobNameById = "GetPJJobByNumber";
+		private const string PJJobByNumber = "GetPJJobByNumber";
 		private string _metaDataTableName;
 		#endregion
 
@@ -128,7 +128,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
 				{					
 					Hashtable param = new Hashtable();
 					param.Add( "@JOBNUM", jobKey );					
-					DataSet jobDs = _entityService.GetEntity( JobEntityName, PJJobNameById, param, this.workingSet );
+					DataSet jobDs = _entityService.GetEntity( JobEntityName, PJJobByNumber, param, this.workingSet );
 					if (jobDs.Tables[0].Rows.Count == 0)
 					{
 						name = fmtSvc.ReplaceDescriptions(Resources.JobNotFound);
