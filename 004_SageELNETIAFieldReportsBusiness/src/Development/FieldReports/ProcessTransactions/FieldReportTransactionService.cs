@@ -18,7 +18,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Services
 
         // Interop objects - don't release until the client releases the service. Notably, the batch must be disposed.
         internal const string TransactionServiceTsId = "F74E982D-611A-4c64-9ABB-FCD9D08B6A00";
-        internal const int TransactionDescriptinMaxLength = 30;
+        internal const int TransactionDescriptionMaxLength = 30;
         private Sage.AOF.TaskSession taskSession;
         private Sage.STO.TransactionService.TransactionService jcTranService = null;
         private Sage.STO.TransactionService.TransactionBatch jcTranBatch = null;
@@ -200,9 +200,9 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Services
                             newPCRow["TRANTYP"] = 16;
                             newPCRow["TRANDAT"] = parentRow[Constants.FieldReport.ReportDate];
                             string tDesc = dr[Constants.FieldReportWorkActivitiesAndProgress.Description].ToString();
-                            if (tDesc.Length > FieldReportTransactionService.TransactionDescriptinMaxLength)
+                            if (tDesc.Length > FieldReportTransactionService.TransactionDescriptionMaxLength)
                             {
-                                tDesc = tDesc.Remove(FieldReportTransactionService.TransactionDescriptinMaxLength);
+                                tDesc = tDesc.Remove(FieldReportTransactionService.TransactionDescriptionMaxLength);
                             }
                             newPCRow["TDESC"] = tDesc;
                             newPCRow["TJOB"] = job;
@@ -221,9 +221,9 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Services
                             newPUIPRow["TRANTYP"] = 17;
                             newPUIPRow["TRANDAT"] = parentRow[Constants.FieldReport.ReportDate];
                             string tDesc = dr[Constants.FieldReportWorkActivitiesAndProgress.Description].ToString();
-                            if (tDesc.Length > FieldReportTransactionService.TransactionDescriptinMaxLength)
+                            if (tDesc.Length > FieldReportTransactionService.TransactionDescriptionMaxLength)
                             {
-                                tDesc = tDesc.Remove(FieldReportTransactionService.TransactionDescriptinMaxLength);
+                                tDesc = tDesc.Remove(FieldReportTransactionService.TransactionDescriptionMaxLength);
                             }
                             newPUIPRow["TDESC"] = tDesc;
                             newPUIPRow["TJOB"] = job;
