@@ -138,12 +138,12 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
         {
             /// Get the document contact table so we can loop through the rows.
             DataTable documentContactTable = dataTable.DataSet.Tables[Constants.PJDocumentContact.TableName];
-            /// Tmp for conditionals below.
-            String tmp;
+            /// Field name for conditionals below.
+            String fieldName;
             Entities.FieldReportDataSet.PJDocumentContactRow documentContactRow;
             foreach(DataRow row in documentContactTable.Rows)
             {
-                tmp = string.Empty;
+                fieldName = string.Empty;
                 documentContactRow = row as Entities.FieldReportDataSet.PJDocumentContactRow;
                 switch((Constants.PJDocumentContact.DocumentTypeEnum)documentContactRow.DDTYPE)
                 {
@@ -166,18 +166,18 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                     case Constants.PJDocumentContact.DocumentTypeEnum.FieldReportEvent:
                         if((short)Constants.PJDocumentContact.ContactUsageEnum.Employee == documentContactRow.DCTYPE)
                         {
-                            tmp = Constants.FieldReportEvent.Employee;
+                            fieldName = Constants.FieldReportEvent.Employee;
                         }
                         else if((short)Constants.PJDocumentContact.ContactUsageEnum.PartyInvolved == documentContactRow.DCTYPE)
                         {
-                            tmp = Constants.FieldReportEvent.PartyInvolved;
+                            fieldName = Constants.FieldReportEvent.PartyInvolved;
                         }
                         PopulateRow(
                             documentContactRow.DID, 
                             documentContactRow.DCID,
                             Constants.FieldReportEvent.TableName,
                             Constants.FieldReportEvent.FieldReportEventId,
-                            tmp);
+                            fieldName);
                         break;
                     case Constants.PJDocumentContact.DocumentTypeEnum.FieldReportExtra:
                         PopulateRow(
@@ -198,22 +198,22 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                     case Constants.PJDocumentContact.DocumentTypeEnum.FieldReportMaterial:
                         if((short)Constants.PJDocumentContact.ContactUsageEnum.ReceivedBy == documentContactRow.DCTYPE)
                         {
-                            tmp = Constants.FieldReportMaterial.ReceivedBy;
+                            fieldName = Constants.FieldReportMaterial.ReceivedBy;
                         }
                         else if((short)Constants.PJDocumentContact.ContactUsageEnum.FreightCompany == documentContactRow.DCTYPE)
                         {
-                            tmp = Constants.FieldReportMaterial.FreightCompany;
+                            fieldName = Constants.FieldReportMaterial.FreightCompany;
                         }
                         else if((short)Constants.PJDocumentContact.ContactUsageEnum.PurchasedFrom == documentContactRow.DCTYPE)
                         {
-                            tmp = Constants.FieldReportMaterial.PurchasedFrom;
+                            fieldName = Constants.FieldReportMaterial.PurchasedFrom;
                         }
                         PopulateRow(
                             documentContactRow.DID, 
                             documentContactRow.DCID,
                             Constants.FieldReportMaterial.TableName,
                             Constants.FieldReportMaterial.FieldReportMaterialId,
-                            tmp);
+                            fieldName);
                         break;
                     case Constants.PJDocumentContact.DocumentTypeEnum.FieldReportSubcontractor:
                         PopulateRow(
@@ -226,22 +226,22 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                     case Constants.PJDocumentContact.DocumentTypeEnum.FieldReportVisitor:
                         if((short)Constants.PJDocumentContact.ContactUsageEnum.VisitingCompany == documentContactRow.DCTYPE)
                         {
-                            tmp = Constants.FieldReportVisitor.VisitingCompany;
+                            fieldName = Constants.FieldReportVisitor.VisitingCompany;
                         }
                         else if((short)Constants.PJDocumentContact.ContactUsageEnum.PersonVisited == documentContactRow.DCTYPE)
                         {
-                            tmp = Constants.FieldReportVisitor.PersonVisited;
+                            fieldName = Constants.FieldReportVisitor.PersonVisited;
                         }
                         else if((short)Constants.PJDocumentContact.ContactUsageEnum.InternalFollowUp == documentContactRow.DCTYPE)
                         {
-                            tmp = Constants.FieldReportVisitor.InternalFollowUpContact;
+                            fieldName = Constants.FieldReportVisitor.InternalFollowUpContact;
                         }
                         PopulateRow(
                             documentContactRow.DID, 
                             documentContactRow.DCID,
                             Constants.FieldReportVisitor.TableName,
                             Constants.FieldReportVisitor.FieldReportVisitorId,
-                            tmp);
+                            fieldName);
                         break;
                     case Constants.PJDocumentContact.DocumentTypeEnum.FieldReportWorkActivity:
                         PopulateRow(
