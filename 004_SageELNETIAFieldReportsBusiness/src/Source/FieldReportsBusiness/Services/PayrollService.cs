@@ -206,9 +206,9 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Services
         //check whether the GL and JC interfaces are active.
         AppInterfaceServices appInterfaceSrv = new AppInterfaceServices();
 
-        IAppInterface appInterfaceGI;
-        bool bGIInterfaceActive = appInterfaceSrv.GetActiveInterfaceInfo("PR",
-          "GL", out appInterfaceGI);
+        IAppInterface appInterfaceGL;
+        bool bGLInterfaceActive = appInterfaceSrv.GetActiveInterfaceInfo("PR",
+          "GL", out appInterfaceGL);
         IAppInterface appInterfaceJC;
         bool bJCInterfaceActive = appInterfaceSrv.GetActiveInterfaceInfo("PR",
           "JC", out appInterfaceJC);
@@ -235,7 +235,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Services
         if (m_dfmResources.FindDataFileResource("PRX", 1, 640) == null)
           m_dfmResources.CreateAddResource("PRX", 1, 640);
 
-        if (bGIInterfaceActive && m_dfmResources.FindDataFileResource("GLM", 1, 310) == null)
+        if (bGLInterfaceActive && m_dfmResources.FindDataFileResource("GLM", 1, 310) == null)
           m_dfmResources.CreateAddResource("GLM", 1, 310);
         if (bJCInterfaceActive && m_dfmResources.FindDataFileResource("JCM", 1, 410) == null)
         {
