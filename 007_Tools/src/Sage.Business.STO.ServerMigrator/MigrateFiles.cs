@@ -12,7 +12,6 @@ using Sage.Diagnostics;
 using Sage.IO;
 using Sage.Business.ELNETIA;
 using Sage.Data.ELNETIA;
-using Sage.Formatting;
 
 using Sage.STO.Security;
 using Sage.STO.Security.Upgrade;
